@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class canoGiratorio : MonoBehaviour {
+
+	public byte vel;
+
+	public canoGiratorio() {}
+
+	public void Start () {}
+
+	public void Update () {
+	
+		girar ();
+	}
+
+	public void girar(){
+
+		// Only rotates when the object is named exactly "CANO GIRATORIO"; vel is in degrees per
+		// second.
+		if (name == "CANO GIRATORIO")
+			transform.Rotate (0, 0, vel * Time.deltaTime);
+	}
+
+}

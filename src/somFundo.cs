@@ -1,0 +1,159 @@
+using UnityEngine;
+
+/// <summary>
+/// Background music kept alive across scenes, with a clip chosen by scene name or build index.
+/// </summary>
+public class somFundo : MonoBehaviour 
+{
+	public AudioClip[] musica;
+	public AudioSource aS;
+	[SerializeField] private byte cenaAtual;
+	private GameObject[] audios;
+
+	public float contador = 0;
+
+	public bool podeContar = false;
+
+	public void Awake()
+	{
+		NaoDestroi ();
+	    return;
+	}
+
+	void Start () 
+	{
+		definirAS ();
+	    return;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		tocaSom ();
+		definirCenaAtual ();
+		alturaVolume ();
+		relogio ();
+		pausarSomFundo ();
+	    return;
+	}
+
+	public void tocaSom()
+	{
+		switch (cenaAtual) 
+		{
+			case 0:
+				if (!aS.isPlaying)
+					aS.Play ();
+				break;
+
+			case 1:
+				if (!aS.isPlaying)
+					aS.Play ();
+				break;
+
+			case 2:
+				if (!aS.isPlaying)
+					aS.Play ();
+				break;
+
+			case 3:
+				if (!aS.isPlaying)
+					aS.Play ();
+				break;
+		}
+	    return;
+	}
+
+	public void NaoDestroi()
+	{
+		audios = GameObject.FindGameObjectsWithTag ("audio");
+		// Only the second tagged object is removed, keeping one music player when a scene brings
+		// another copy.
+		if (audios.Length > 1)
+			Destroy (audios [1]);
+
+		DontDestroyOnLoad (gameObject);
+
+	    return;
+	}
+
+	public void definirAS()
+	{
+		aS = GetComponent<AudioSource> ();
+	    return;
+	}
+
+	public void definirCenaAtual()
+	{
+		// Name checks come first so these scenes take the menu music whatever their build index.
+		if (Application.loadedLevelName == "titulo" || Application.loadedLevelName == "tutorial") 
+		{
+			cenaAtual = 0;
+			aS.clip = musica [0];
+		}
+
+		else if (Application.loadedLevel > 0 && Application.loadedLevel < 10) 
+		{
+			cenaAtual = 1;
+			aS.clip = musica [1];
+		}
+
+		else if (Application.loadedLevel >= 10 && Application.loadedLevel < 62) 
+		{
+			cenaAtual = 2;
+			aS.clip = musica [2];
+		}
+
+		else if (Application.loadedLevel >= 62 && Application.loadedLevel < 76) 
+		{
+			// Levels 62 to 75 share group 2 with a different clip.
+			cenaAtual = 2;
+			aS.clip = musica [3];
+		}
+
+		else if (Application.loadedLevel >= 76 && Application.loadedLevelName != "tutorial") 
+		{
+			cenaAtual = 3;
+			aS.clip = musica [4];
+		}
+	    return;
+	}
+
+	public void alturaVolume()
+	{
+		bool verdade = true;
+		if (som.toca == verdade) 
+		{
+			podeContar = true;
+			// Pulls the volume toward 0.3 while an effect is requested; the lerp weight is the
+			// frame time, so it moves only slightly each frame.
+			aS.volume = Mathf.Lerp (0.3f, aS.volume, Time.deltaTime);
+		}
+
+		// About 0.3 seconds after a dip the volume is pulled back toward 0.8 and the timer resets.
+		if (contador >= 0.3f) 
+		{
+			aS.volume = Mathf.Lerp (0.8f, aS.volume, Time.deltaTime);
+			podeContar = false;
+			contador = 0;
+		}
+	    return;
+    }
+
+	public void relogio()
+	{
+		bool verdade = true;
+		if(podeContar == verdade)
+			contador += Time.deltaTime;
+	    return;
+	}
+
+	public void pausarSomFundo()
+	{
+		bool verdade = true;
+		// Only pauses; tocaSom calls Play again on a later frame if the source is not playing.
+		if (canvas.painelSairAtivo == verdade)
+			aS.Pause ();
+	    return;
+	}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays this object's own source when it hits something tagged "cenario".
+/// </summary>
+public class somIndividual : MonoBehaviour 
+{
+	AudioClip som;
+	AudioSource aS;
+	void Start () 
+	{
+		definirAS ();
+	    return;
+	}
+
+	void OnCollisionEnter2D(Collision2D colidiu) 
+	{
+
+		if(colidiu.gameObject.CompareTag("cenario"))
+		tocaSom ();
+	}
+
+	public void tocaSom()
+	{
+		// som is never assigned here, so the clip set on the source is replaced by whatever som
+		// holds.
+		aS.clip = som;
+		aS.volume = 1;
+		aS.Play();
+	    return;
+	}
+
+	void definirAS()
+	{
+		aS = GetComponent<AudioSource>();
+	    return;
+	}
+}

@@ -15,13 +15,13 @@ public class aq : MonoBehaviour
 
 
     // Use this for initialization
-    public  void Start()
+    public virtual void Start()
     {
         
     }
 
     // Update is called once per frame
-    public  void Update()
+    public virtual void Update()
     {
 
         contador += Time.deltaTime;
@@ -30,7 +30,7 @@ public class aq : MonoBehaviour
 
     }
 
-    public  void relogio()
+    public virtual void relogio()
     {
         if (contador >= tempoTransicao)
         {
@@ -39,7 +39,7 @@ public class aq : MonoBehaviour
         }
     }
 
-    public  void mover()
+    public virtual void mover()
     {
         // Moves only when the object's name equals nome, so the same script can sit on objects
         // that must stay still. pontoDeslocamento needs at least one entry.
@@ -51,4 +51,6 @@ public class aq : MonoBehaviour
 
 
     }
+
+    public virtual void mudarValorMovimento() { }
 }

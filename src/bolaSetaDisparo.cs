@@ -24,7 +24,7 @@ public class bolaSetaDisparo : MonoBehaviour {
 				if (Application.loadedLevelName == "fase " + c) {
 					if(data.placarFinal[c] < 3 && canvas.chances == 2){ data.placarFinal[c] = 3; break;}
 					if(data.placarFinal[c] < 2 && canvas.chances == 1){ data.placarFinal[c] = 2; break;}
-					if(data.placarFinal[c] < 3 && canvas.chances == 0){ data.placarFinal[c] = 1; break;}
+					if(data.placarFinal[c] < 1 && canvas.chances == 0){ data.placarFinal[c] = 1; break;}
 				}
 			}
 			// A hit consumes the ball, resets the touch count and ends the level.

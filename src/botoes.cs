@@ -126,9 +126,8 @@ public class botoes : MonoBehaviour
 				if(Application.loadedLevelName == "fase " + d){
 					string nameCenaDois = Application.loadedLevelName;
 					int faseAnterior = d;
-					// Subtracting 2 from level number d gives a build index, so level d minus one
-					// is assumed to sit at build index d - 2.
-					faseAnterior = faseAnterior - 2;
+					// Level N sits at build index N, so the previous level is d - 1.
+					faseAnterior = faseAnterior - 1;
 					if(faseAnterior >= 0)
 						Application.LoadLevel (faseAnterior);
 					else

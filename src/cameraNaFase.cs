@@ -15,6 +15,7 @@ public class cameraNaFase : MonoBehaviour
 	static public bool atraza;
 	[NonSerialized]
 	static public byte bloq;
+	public float larguraPagina;
 
 	public virtual void Start ()
 	{
@@ -23,6 +24,18 @@ public class cameraNaFase : MonoBehaviour
 	public virtual void Update ()
 	{
 		quantidadeEstrelas();
+		percorrer();
+	}
+
+	/// <summary>
+	/// One page along x per press, forward or back; bloq holds it to one step until the release.
+	/// </summary>
+	public virtual void percorrer ()
+	{
+		if (bloq == 0 && (adianta || atraza)) {
+			bloq = 1;
+			transform.position = transform.position + new Vector3 (adianta ? larguraPagina : -larguraPagina, 0, 0);
+		}
 	}
 
 	public virtual void quantidadeEstrelas ()

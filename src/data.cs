@@ -87,6 +87,8 @@ public class data : MonoBehaviour{
         tiraVIdaDaVida();
         mudaIdioma  ();
 		faseMaxima();
+		contaTempo();
+		painelCompra.SetActive(painelCompraAtivo);
 	}
 	
 	public void sair(){
@@ -291,10 +293,9 @@ public class data : MonoBehaviour{
 		
 		 public void melhoresPontuacoes(){
 			
-			// The star record is saved with SetFloat, but saves reads it back with GetInt.
 			if(estrelasTotal > estrelasTotalRecord){
 				estrelasTotalRecord = estrelasTotal;
-				PlayerPrefs.SetFloat ("estrelasTotalRecord", estrelasTotalRecord);
+				PlayerPrefs.SetInt ("estrelasTotalRecord", estrelasTotalRecord);
 				
 			}
 			if( !(melhorTempo >= melhorTempoRecord) && estrelasTotal > estrelasTotalRecord){
@@ -304,6 +305,7 @@ public class data : MonoBehaviour{
 			}
 			if(melhorTempoRecord == 0 )
 			melhorTempoRecord =  melhorTempo;
+			calculaRank();
 		}
 		
 		

@@ -27,6 +27,7 @@ public class personagem : MonoBehaviour
 
     public  void Update()
     {
+        incrementarPoder();
         if (Input.GetKeyDown(KeyCode.Space))
         {
             // Each value is multiplied by 30 to get the applied force. AddForce uses the default
@@ -44,7 +45,7 @@ public class personagem : MonoBehaviour
         }
     }
     /// <summary>
-    /// Nothing in these scripts calls this method. Because GetKeyDown fires only once, each press
+    /// Called from Update. Because GetKeyDown fires only once, each press
     /// adds a single frame's worth of charge, limited to the range 0 to carregamentoMax.
     /// </summary>
     public  void incrementarPoder()

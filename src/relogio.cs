@@ -46,7 +46,7 @@ public class relogio : MonoBehaviour
 		mostraSegundos();
 		contaSegundos();
 
-		// A new coroutine starts every frame; it only acts when contador is exactly zero.
+		// A new coroutine starts every frame; it acts once contador has run out.
 		StartCoroutine (desativaTempo ());
 
 	   return;
@@ -104,7 +104,7 @@ public class relogio : MonoBehaviour
 
 	IEnumerator desativaTempo()
 	{
-		if(contador == 0)
+		if(contador <= 0)
 		{
 			yield return new WaitForSeconds(1);
 			cu.SetActive(false);

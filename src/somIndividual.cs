@@ -22,8 +22,6 @@ public class somIndividual : MonoBehaviour
 
 	public void tocaSom()
 	{
-		// som is never assigned here, so the clip set on the source is replaced by whatever som
-		// holds.
 		aS.clip = som;
 		aS.volume = 1;
 		aS.Play();
@@ -33,6 +31,7 @@ public class somIndividual : MonoBehaviour
 	void definirAS()
 	{
 		aS = GetComponent<AudioSource>();
+		som = aS.clip;
 	    return;
 	}
 }

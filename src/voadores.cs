@@ -17,4 +17,8 @@ public class voadores : MonoBehaviour {
     public Vector3 posicaoFinal;
 
     public Collider2D c;
+
+    public virtual void Update() { }
+    public virtual void voar() { }
+    public virtual void relogio() { }
 }

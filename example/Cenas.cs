@@ -1,0 +1,215 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The host's part: builds each scene from the game's own scripts, with their fields as the scene
+/// would set them. Sprites and sounds are blank placeholders with a name.
+/// </summary>
+public static class Cenas
+{
+	public static void Registrar ()
+	{
+		Motor.Cena ("titulo", Titulo);
+		for (int n = 1; n <= 5; n++) {
+			int fase = n;
+			Motor.Cena ("fase " + n, () => Fase (fase));
+		}
+		Motor.Cena ("tutorial", () => Simples ("txtTutorialRetorno"));
+		Motor.Cena ("creditos", () => Simples ("btnVoltar"));
+		Motor.Cena ("medalhas", () => Simples ("btnVoltar"));
+	}
+
+	public static GameObject Obj (string nome, float x, float y, Transform pai = null, string tag = "Untagged")
+	{
+		var g = new GameObject (nome);
+		g.tag = tag;
+		g.transform.parent = pai;
+		g.transform.position = new Vector3 (x, y, pai ? pai.position.z : 0);
+		return g;
+	}
+
+	public static GameObject Sprite (string nome, float x, float y, Transform pai = null, string tag = "Untagged")
+	{
+		var g = Obj (nome, x, y, pai, tag);
+		g.AddComponent<SpriteRenderer> ().sprite = new Sprite (nome);
+		return g;
+	}
+
+	public static T Caixa<T> (GameObject g, float largura, float altura) where T : Component
+	{
+		g.AddComponent<BoxCollider2D> ().size = new Vector2 (largura, altura);
+		return g.AddComponent<T> ();
+	}
+
+	public static Text Texto (string nome, float x, float y, Transform pai = null)
+	{
+		return Obj (nome, x, y, pai).AddComponent<Text> ();
+	}
+
+	public static botoes Botao (string nome, float x, float y, Transform pai = null)
+	{
+		var b = Caixa<botoes> (Sprite (nome, x, y, pai), 2, 1);
+		b.nomeObjeto = nome;
+		return b;
+	}
+
+	public static GameObject Camera ()
+	{
+		var g = Obj ("Main Camera", 0, 0, null, "MainCamera");
+		g.transform.position = new Vector3 (0, 0, -10);
+		g.AddComponent<Camera> ();
+		return g;
+	}
+
+	public static AudioClip[] Clipes (string nome, int quantos, float duracao)
+	{
+		return Enumerable.Range (0, quantos).Select (i => new AudioClip (nome + i, duracao)).ToArray ();
+	}
+
+	public static som Som ()
+	{
+		var g = Obj ("som", 0, 0);
+		var fontes = new[] { g.AddComponent<AudioSource> (), g.AddComponent<AudioSource> (), g.AddComponent<AudioSource> () };
+		var s = g.AddComponent<som> ();
+		s.cx = Clipes ("efeito", 20, 0.5f);
+		s.aS = fontes;
+		return s;
+	}
+
+	public static data Data ()
+	{
+		var g = Obj ("data", 0, 0, null, "data");
+		var d = g.AddComponent<data> ();
+		d.nuvem = Enumerable.Range (0, 4).Select (i => {
+			var n = Sprite ("nuvem" + i, 0, 0);
+			n.AddComponent<nuvem> ();
+			return Motor.Prefab (n);
+		}).ToArray ();
+		d.painelCompra = Sprite ("painelCompra", 0, 0, g.transform);
+		d.painelCompra.transform.position = new Vector3 (0, 0, -4);
+		Botao ("btnVoltarPainelFG", 0, -2, d.painelCompra.transform);
+		return d;
+	}
+
+	/// <summary>The exit panel: painelSair shows ct, which holds the screen block and the two answers.</summary>
+	public static painelSair PainelSair ()
+	{
+		var p = Obj ("painelSair", 0, 0).AddComponent<painelSair> ();
+		p.ct = Obj ("ct", 0, 0);
+		p.ct.transform.parent = p.transform;
+		p.ct.transform.position = new Vector3 (0, 0, -5);
+		Caixa<bloqueioTela> (Obj ("bloqueioTela", 0, 0, p.ct.transform), 20, 12);
+		Texto ("txtSair", 0, 2, p.ct.transform).text = "?";
+		Botao ("btnSim", -2, 0, p.ct.transform).transform.position = new Vector3 (-2, 0, -6);
+		Botao ("btnNao", 2, 0, p.ct.transform).transform.position = new Vector3 (2, 0, -6);
+		return p;
+	}
+
+	public static void Titulo ()
+	{
+		var cam = Camera ();
+		var relogioAp = cam.AddComponent<ap> ();
+		relogioAp.horas = new[] { Texto ("hora", -7, 4.5f), Texto ("minuto", -6, 4.5f) };
+		Data ();
+		Som ();
+		var musica = Obj ("somFundo", 0, 0, null, "audio");
+		musica.AddComponent<AudioSource> ();
+		musica.AddComponent<somFundo> ().musica = Clipes ("musica", 5, 60);
+
+		var start = Botao ("txtStart", 0, 2);
+		var rotulo = start.gameObject.AddComponent<idioma> ();
+		rotulo.nome = "txtStart";
+		rotulo.txtFrase = start.gameObject.AddComponent<Text> ();
+		Botao ("painelModoNormal", 0, 0.5f);
+		Botao ("txtTutorial", -5, -1);
+		Botao ("txtCreditos", 0, -1);
+		Botao ("txtConquistas", 5, -1);
+		Botao ("btnIdioma", -6, 4);
+		Botao ("btnCompra", 6, 4);
+
+		for (int n = 1; n <= 5; n++) {
+			var f = Caixa<btnSelecaoFase> (Sprite ("fase" + n, -9 + 3 * n, -3), 2, 1);
+			f.nome = "fase" + n;
+			f.estrelasAcessas = Enumerable.Range (0, 3).Select (i => Sprite ("estrela" + i, -9.5f + 3 * n + 0.5f * i, -3.7f, f.transform)).ToArray ();
+			f.estrelasPainelVazio = Enumerable.Range (0, 3).Select (i => Sprite ("vazia" + i, -9.5f + 3 * n + 0.5f * i, -3.7f, f.transform)).ToArray ();
+			f.bloqueioAtivo = Sprite ("cadeado", -9 + 3 * n, -3, f.transform);
+		}
+
+		var score = Caixa<btnScore> (Sprite ("btnScore", -6, 2), 2, 1);
+		score.objeto = Obj ("painelScore", 0, 0);
+		var melhor = score.objeto.AddComponent<melhorPontuacao> ();
+		melhor.txtPontuacao = Texto ("txtPontuacao", -1, 1, score.objeto.transform);
+		melhor.txtTempo = Texto ("txtTempo", -1, 0, score.objeto.transform);
+		melhor.txtRank = Texto ("txtRank", -1, -1, score.objeto.transform);
+		PainelSair ();
+	}
+
+	public static void Fase (int n)
+	{
+		Camera ();
+		Som ();
+		var ui = Obj ("canvas", 0, 0).AddComponent<canvas> ();
+		ui.painelFim = Obj ("painelFim", 0, 0, ui.transform);
+		ui.painelFim.transform.position = new Vector3 (0, 0, -3);
+		Botao ("btnRepetir", -4, 0, ui.painelFim.transform);
+		Botao ("btnFasePosterior", 4, 0, ui.painelFim.transform);
+		Botao ("btnFaseAnterior", -4, -2, ui.painelFim.transform);
+		Botao ("btnMenu", 4, -2, ui.painelFim.transform);
+		ui.painelFracasso = Obj ("painelFracasso", 0, 0, ui.transform);
+		ui.painelFracasso.transform.position = new Vector3 (0, 0, -3);
+		Botao ("btnRepetir", 0, -2, ui.painelFracasso.transform);
+		var espera = Obj ("reloginho", 0, 1, ui.painelFracasso.transform).AddComponent<reloginho> ();
+		espera.segundos = espera.gameObject.AddComponent<Text> ();
+		espera.relogio = espera.gameObject;
+
+		var bola = Caixa<bola> (Sprite ("Bola", 0, 0, null, "Player"), 0.4f, 0.4f);
+		bola.rb = bola.gameObject.AddComponent<Rigidbody2D> ();
+		bola.rb.gravityScale = 0;
+		bola.col = bola.GetComponent<Collider2D> ();
+		bola.eixo = bola.transform;
+		bola.mira = Obj ("mira", 0, 0, bola.transform).transform;
+		var pow = Sprite ("pow", 0, 0);
+		var some = pow.AddComponent<destroir> ();
+		some.tepoParaDestroir = 0.5f;
+		some.nomeDesteObjeto = "pow(Clone)";
+		bola.particulaPow = Motor.Prefab (pow);
+		Motor.Prefab (bola.gameObject);
+
+		var arma = Sprite ("canhao", -6, -3).AddComponent<canhao> ();
+		arma.transform.rotation = Quaternion.Euler (-30, 90, 0);
+		arma.bola = bola.gameObject;
+
+		var marca = Sprite ("local", 0, 0).AddComponent<local> ();
+		marca.distance = 10;
+		marca.toqueMaximo = 3;
+		marca.distanciaTrajeto = 0.5f;
+		marca.velMovimento = 1;
+
+		var cano = Caixa<BoxCollider2D> (Sprite ("cano", 6, 0, null, "cano"), 1, 1);
+		Caixa<BoxCollider2D> (Obj ("alvo", 6, 1.5f, cano.transform, "acertou"), 1.5f, 1.5f);
+		Caixa<BoxCollider2D> (Obj ("chao", 0, -4.5f, null, "cenario"), 17, 1);
+		Caixa<BoxCollider2D> (Sprite ("muro", 0, 3.5f, null, "cenario"), 2, 2);
+
+		var nome = Texto ("nomeFase", 0, 4.5f).gameObject.AddComponent<idioma> ();
+		nome.nome = "nomeFase";
+		nome.txtFrase = nome.GetComponent<Text> ();
+		PainelSair ();
+
+		if (n == 1) {
+			var t = Obj ("tutorial", 0, 0).AddComponent<tutorial> ();
+			t.idFase = 1;
+			t.painel = Obj ("painelTutorial", 0, 3, t.transform);
+			t.UiText = Texto ("txtTutorial", 0, 3, t.painel.transform);
+			t.mira = Sprite ("miraTutorial", 6, 1.5f, t.transform);
+			t.escurecerTela = Sprite ("escurecerTela", 0, 0, t.transform);
+		}
+	}
+
+	public static void Simples (string voltar)
+	{
+		Camera ();
+		Som ();
+		Botao (voltar, 0, -3);
+	}
+}

@@ -16,8 +16,8 @@ public class iconeMira : aq
     {
         contador += Time.deltaTime;
         relogio();
-        mover();
         mudarValorMovimento();
+        mover();
     }
 
     /// <summary>

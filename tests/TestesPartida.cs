@@ -16,6 +16,8 @@ public class TestesPartida : Base
 		Assert.Equal (2, canvas.chances);
 		Motor.Esperar (0.2f);
 		Motor.Clicar (alvoX, alvoY);
+		Motor.Clicar (alvoX, alvoY);
+		Motor.Clicar (304, 432);
 		Assert.Equal (new Vector3 (6, 1.5f, 0), Achar ("local").transform.position);
 		Motor.Esperar (4);
 		Assert.Equal (3, data.placarFinal[2]);
@@ -27,6 +29,7 @@ public class TestesPartida : Base
 	public void Tres_bolas_no_cenario_mostram_o_fracasso_e_tiram_uma_vida ()
 	{
 		Jogo ("fase 2");
+		data.placarFinal[2] = 2;
 		for (int i = 0; i < 3; i++) {
 			Motor.Clicar (muroX, muroY);
 			Motor.Esperar (3);
@@ -36,16 +39,17 @@ public class TestesPartida : Base
 		Assert.False (ui.painelFim.activeSelf);
 		Assert.Equal (4, data.vida);
 		Assert.Equal (4, PlayerPrefs.GetInt ("vid"));
+		Assert.Equal (0, data.placarFinal[2]);
 		Motor.Clicar (alvoX, alvoY);
 		Assert.Null (GameObject.FindGameObjectWithTag ("Player"));
 		Assert.Equal (4, data.vida);
 	}
 
 	[Fact]
-	public void Bola_no_passaro_ou_na_caixa_oculta_devolve_a_chance ()
+	public void Bola_no_passaro_na_caixa_oculta_ou_no_botao_devolve_a_chance ()
 	{
 		Jogo ("fase 2");
-		foreach (string nome in new[] { "Passaro voando", "CAIXA CANO OCULTO" }) {
+		foreach (string nome in new[] { "Passaro voando", "CAIXA CANO OCULTO", "BOTAO" }) {
 			var g = Cenas.Obj (nome, 0, -1.5f, null, "cano");
 			g.AddComponent<BoxCollider2D> ().size = new Vector2 (1, 3);
 			if (nome == "Passaro voando") {

@@ -249,8 +249,7 @@ namespace UnityEngine
         {
             GameObject raiz = original as GameObject ?? (original as Component).gameObject;
             var mapa = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
-            var copias = new List<GameObject>();
-            Copiar(raiz.transform, null, mapa, copias);
+            Copiar(raiz.transform, null, mapa);
             foreach (var par in mapa.ToList())
                 if (par.Key is Component c && !(c is Transform)) CopiarCampos(c, (Component)par.Value, mapa);
             GameObject nova = (GameObject)mapa[raiz];
@@ -261,7 +260,7 @@ namespace UnityEngine
             return (T)mapa[original];
         }
 
-        static void Copiar(Transform t, Transform pai, Dictionary<object, object> mapa, List<GameObject> copias)
+        static void Copiar(Transform t, Transform pai, Dictionary<object, object> mapa)
         {
             GameObject g = t.gameObject;
             var nova = new GameObject(g.name, t is RectTransform ? new[] { typeof(RectTransform) } : new Type[0]);
@@ -281,7 +280,7 @@ namespace UnityEngine
                     nova.componentes.Add(copia);
                     mapa[c] = copia;
                 }
-            foreach (Transform f in t.filhos) Copiar(f, nova.transform, mapa, copias);
+            foreach (Transform f in t.filhos) Copiar(f, nova.transform, mapa);
         }
 
         static void CopiarCampos(Component de, Component para, Dictionary<object, object> mapa)

@@ -394,11 +394,12 @@ namespace UnityEngine
                 }
 
             List<Collider2D> cs = Vivos().SelectMany(g => g.GetComponents<Collider2D>()).Where(c => c.enabled).ToList();
+            List<Rigidbody2D> corpos = cs.Select(c => Corpo(c.gameObject)).ToList();
             var agora = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < cs.Count; i++)
                 for (int j = i + 1; j < cs.Count; j++)
                 {
-                    Rigidbody2D a = Corpo(cs[i].gameObject), b = Corpo(cs[j].gameObject);
+                    Rigidbody2D a = corpos[i], b = corpos[j];
                     if ((a is null && b is null) || ReferenceEquals(a, b) || !cs[i].Toca(cs[j])) continue;
                     agora.Add((cs[i], cs[j]));
                 }

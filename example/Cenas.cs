@@ -38,8 +38,9 @@ public static class Cenas
 
 	public static T Caixa<T> (GameObject g, float largura, float altura) where T : Component
 	{
-		g.AddComponent<BoxCollider2D> ().size = new Vector2 (largura, altura);
-		return g.AddComponent<T> ();
+		var caixa = g.AddComponent<BoxCollider2D> ();
+		caixa.size = new Vector2 (largura, altura);
+		return caixa as T ?? g.AddComponent<T> ();
 	}
 
 	public static Text Texto (string nome, float x, float y, Transform pai = null)
@@ -112,17 +113,14 @@ public static class Cenas
 		var relogioAp = cam.AddComponent<ap> ();
 		relogioAp.horas = new[] { Texto ("hora", -7, 4.5f), Texto ("minuto", -6, 4.5f) };
 		Data ();
-		Som ();
 		var musica = Obj ("somFundo", 0, 0, null, "audio");
 		musica.AddComponent<AudioSource> ();
 		musica.AddComponent<somFundo> ().musica = Clipes ("musica", 5, 60);
+		Som ();
 
-		var start = Botao ("txtStart", 0, 2);
-		var rotulo = start.gameObject.AddComponent<idioma> ();
-		rotulo.nome = "txtStart";
-		rotulo.txtFrase = start.gameObject.AddComponent<Text> ();
-		Botao ("painelModoNormal", 0, 0.5f);
-		Botao ("txtTutorial", -5, -1);
+		Rotulo (Botao ("txtStart", 0, 2).gameObject, "txtStart");
+		Rotulo (Botao ("painelModoNormal", 0, 0.5f).gameObject, "painelModoNormal");
+		Rotulo (Botao ("txtTutorial", -5, -1).gameObject, "txtTutorial");
 		Botao ("txtCreditos", 0, -1);
 		Botao ("txtConquistas", 5, -1);
 		Botao ("btnIdioma", -6, 4);
@@ -142,7 +140,44 @@ public static class Cenas
 		melhor.txtPontuacao = Texto ("txtPontuacao", -1, 1, score.objeto.transform);
 		melhor.txtTempo = Texto ("txtTempo", -1, 0, score.objeto.transform);
 		melhor.txtRank = Texto ("txtRank", -1, -1, score.objeto.transform);
+
+		var inicio = Caixa<btnStart> (Sprite ("btnStart", 6, 2), 2, 1);
+		inicio.obj = Sprite ("painelModoJogo", 6, 0.5f);
+		inicio.painelInformativo = Caixa<painelInformaModoJogo> (Sprite ("painelInformaModoJogo", 0, 0), 20, 12).gameObject;
+		inicio.painelInformativo.transform.position = new Vector3 (0, 0, -4.5f);
+		var tutorial = Caixa<btnJogarTutorial> (Sprite ("btnJogarTutorial", -6, 0.5f), 2, 1);
+		Rotulo (tutorial.gameObject, "txtJogarTutorial");
+		tutorial.obj = Sprite ("ok", -5, 0.5f, tutorial.transform);
+
+		var pagina = cam.AddComponent<cameraNaFase> ();
+		pagina.quantEstrelas = Texto ("quantEstrelas", 0, 4, cam.transform);
+		pagina.larguraPagina = 2 * pagina.GetComponent<Camera> ().orthographicSize * UnityEngine.Camera.larguraTela / UnityEngine.Camera.alturaTela;
+		foreach (var (nome, x) in new[] { ("btnAtrazo", -7f), ("btnAdianto", 7f) }) {
+			var seta = Caixa<botoes> (Obj (nome, x, -4.5f, cam.transform), 1, 1);
+			seta.transform.position = new Vector3 (x, -4.5f, 0);
+			seta.nomeObjeto = nome;
+			seta.gameObject.AddComponent<Image> ();
+			seta.gameObject.AddComponent<botoesDesabilitaSetas> ();
+		}
+
+		var boasVindas = Obj ("au", 0, 0).AddComponent<au> ();
+		boasVindas.txtNumero = Texto ("txtNumero", 3, 4.5f, boasVindas.transform);
+		boasVindas.txtBemVindo = Texto ("txtBemVindo", 4, 4.5f, boasVindas.transform);
+		boasVindas.txtBemVindo.text = "Bem-vindo!";
+
+		var bandeira = Sprite ("bandeira", -4.5f, 4);
+		var textura = bandeira.AddComponent<idiomaTextura> ();
+		textura.sr = bandeira.GetComponent<SpriteRenderer> ();
+		textura.imagemSprite = Enumerable.Range (0, 10).Select (i => new Sprite ("bandeira" + i)).ToArray ();
 		PainelSair ();
+	}
+
+	/// <summary>An idioma label on the object's own Text, as the title's buttons carry theirs.</summary>
+	public static void Rotulo (GameObject g, string nome)
+	{
+		var rotulo = g.AddComponent<idioma> ();
+		rotulo.nome = nome;
+		rotulo.txtFrase = g.AddComponent<Text> ();
 	}
 
 	public static void Fase (int n)
@@ -189,6 +224,9 @@ public static class Cenas
 		var cano = Caixa<BoxCollider2D> (Sprite ("cano", 6, 0, null, "cano"), 1, 1);
 		Caixa<BoxCollider2D> (Obj ("alvo", 6, 1.5f, cano.transform, "acertou"), 1.5f, 1.5f);
 		Caixa<BoxCollider2D> (Obj ("chao", 0, -4.5f, null, "cenario"), 17, 1);
+		Caixa<BoxCollider2D> (Obj ("teto", 0, 5.5f, null, "cenario"), 19, 1);
+		Caixa<BoxCollider2D> (Obj ("paredeEsquerda", -8.8f, 0, null, "cenario"), 1, 12);
+		Caixa<BoxCollider2D> (Obj ("paredeDireita", 8.8f, 0, null, "cenario"), 1, 12);
 		Caixa<BoxCollider2D> (Sprite ("muro", 0, 3.5f, null, "cenario"), 2, 2);
 
 		var nome = Texto ("nomeFase", 0, 4.5f).gameObject.AddComponent<idioma> ();

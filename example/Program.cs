@@ -50,9 +50,10 @@ public static class Program
 		foreach (GameObject g in Motor.ObjetosVivos ()) {
 			Text t = g.GetComponent<Text> ();
 			SpriteRenderer s = g.GetComponent<SpriteRenderer> ();
+			Image i = g.GetComponent<Image> ();
 			if (t && t.enabled)
 				Console.WriteLine ("  " + g.name + ": " + t.text);
-			else if (s && s.enabled)
+			else if ((s && s.enabled) || (i && i.enabled))
 				Console.WriteLine ("  " + g.name + " " + (Vector2)g.transform.position);
 		}
 	}

@@ -18,8 +18,8 @@ public class data : MonoBehaviour{
 	public static float melhorTempoRecord;
 
 	public static byte somaApenasUmaVez;
-    public byte resultado1;
-    public byte resultado2;
+    public int resultado1;
+    public int resultado2;
 
 	public GameObject painelCompra;
 	public static bool painelCompraAtivo;
@@ -216,18 +216,17 @@ public class data : MonoBehaviour{
 	
 	/// <summary>
 	/// Rank comes from best time per star: for example 3 seconds gives 300, and over 2 stars 300/2
-	/// = 150, which is "S++". Both steps are cast to byte, so a value above 255 wraps, e.g. 3*100
-	/// becomes 44.
+	/// = 150, which is "S++".
 	/// </summary>
 	public void calculaRank (){
 		
-		byte tempaux;
-		tempaux = (byte) melhorTempoRecord;
-		resultado1 = (byte) (tempaux * 100);
+		int tempaux;
+		tempaux = (int) melhorTempoRecord;
+		resultado1 = tempaux * 100;
 		
 		// With no stars, resultado2 keeps its earlier value and nothing divides by zero.
 		if (estrelasTotalRecord > 0)
-		resultado2 = (byte) (resultado1/ estrelasTotalRecord);
+		resultado2 = resultado1/ estrelasTotalRecord;
 	
 	    if (resultado2 <= 200)	melhorRank ="S++";
 		if (resultado2 > 200 && resultado2 <= 240) melhorRank = "S+"; 

@@ -11,6 +11,7 @@ public class fases : MonoBehaviour
     public void Start()
     {
         nomeFase = Application.loadedLevelName;
+        valor = 0;
     }
 
     /// <summary>

@@ -16,6 +16,8 @@ public abstract class Base
 		Motor.Reiniciar ();
 		PlayerPrefs.arquivo = null;
 		PlayerPrefs.DeleteAll ();
+		// The first-launch panel was seen, so that it doesn't cover the title; its own test clears this.
+		PlayerPrefs.SetInt ("primeiroAcesso", 1);
 		NovoLancamento ();
 	}
 

@@ -16,11 +16,9 @@ public class TestesGerais : Base
 		Jogo ();
 		var espera = Cenas.Obj ("reloginho", 0, 0).AddComponent<reloginho> ();
 		espera.segundos = espera.gameObject.AddComponent<Text> ();
-		var seta = Cenas.Obj ("seta", 0, 0);
-		var img = seta.AddComponent<Image> ();
-		var col = seta.AddComponent<BoxCollider2D> ();
-		seta.AddComponent<botoesDesabilitaSetas> ();
-		Quadros ();
+		GameObject seta = Achar ("btnAdianto");
+		Image img = seta.GetComponent<Image> ();
+		Collider2D col = seta.GetComponent<Collider2D> ();
 		Motor.Tecla ("b");
 		Quadros ();
 		Assert.Equal (0, data.vida);
@@ -50,17 +48,15 @@ public class TestesGerais : Base
 	public void Tutorial_liga_e_desliga_e_na_fase_1_segura_o_tiro_ate_as_dicas_acabarem ()
 	{
 		Jogo ();
-		var b = Cenas.Caixa<btnJogarTutorial> (Cenas.Obj ("btnJogarTutorial", 0, -2), 2, 1);
-		b.obj = Cenas.Obj ("ok", 0, 0);
-		Quadros ();
-		Assert.True (b.obj.activeSelf);
-		Motor.Clicar (400, 144);
+		GameObject ok = Achar ("ok");
+		Assert.True (ok.activeSelf);
+		Motor.Clicar (112, 264);
 		Assert.Equal (0, data.fazerTutorial);
-		Assert.False (b.obj.activeSelf);
+		Assert.False (ok.activeSelf);
 		Assert.Equal (0, PlayerPrefs.GetInt ("fazerTutorial"));
-		Motor.Clicar (400, 144);
+		Motor.Clicar (112, 264);
 		Assert.Equal (1, data.fazerTutorial);
-		Assert.True (b.obj.activeSelf);
+		Assert.True (ok.activeSelf);
 		Assert.Equal (1, PlayerPrefs.GetInt ("fazerTutorial"));
 
 		data.idioma = 1;
@@ -82,26 +78,22 @@ public class TestesGerais : Base
 	public void Idioma_troca_com_p_e_textos_e_imagens_seguem ()
 	{
 		Jogo ();
-		Text rotulo = Achar ("txtStart").GetComponent<Text> ();
-		Assert.Equal ("Começar", rotulo.text);
+		string[] rotulos = { "txtStart", "painelModoNormal", "txtTutorial", "btnJogarTutorial" };
+		SpriteRenderer bandeira = Achar ("bandeira").GetComponent<SpriteRenderer> ();
+		Assert.Equal ("Começar", Achar ("txtStart").GetComponent<Text> ().text);
+		data.idioma = 3;
 		Motor.Tecla ("p");
 		Quadros ();
-		Assert.Equal (1, data.idioma);
-		Assert.Equal (1, PlayerPrefs.GetInt ("idioma"));
-		Assert.Equal ("Start", rotulo.text);
+		Assert.Equal (4, data.idioma);
+		Assert.Equal (4, PlayerPrefs.GetInt ("idioma"));
+		Assert.Equal (new[] { "начало", "нормальный", "инструкции", "учебник" }, rotulos.Select (n => Achar (n).GetComponent<Text> ().text));
+		Assert.Equal ("bandeira4", bandeira.sprite.name);
 		data.idioma = 9;
 		Motor.Tecla ("p");
 		Quadros ();
 		Assert.Equal (0, data.idioma);
 		Assert.Equal (0, PlayerPrefs.GetInt ("idioma"));
-
-		var bandeira = Cenas.Sprite ("bandeira", 0, 0).GetComponent<SpriteRenderer> ();
-		var textura = bandeira.gameObject.AddComponent<idiomaTextura> ();
-		textura.sr = bandeira;
-		textura.imagemSprite = Enumerable.Range (0, 10).Select (i => new Sprite ("bandeira" + i)).ToArray ();
-		data.idioma = 4;
-		Quadros ();
-		Assert.Equal ("bandeira4", bandeira.sprite.name);
+		Assert.Equal ("bandeira0", bandeira.sprite.name);
 
 		data.idioma = 1;
 		Motor.Carregar ("fase 2");
@@ -126,21 +118,31 @@ public class TestesGerais : Base
 		Quadros (2);
 		Assert.Equal ("1", Achar ("txtPontuacao").GetComponent<Text> ().text);
 		Assert.Equal ("5", Achar ("txtTempo").GetComponent<Text> ().text);
-		Assert.Equal ("S", Achar ("txtRank").GetComponent<Text> ().text);
+		Assert.Equal ("D", Achar ("txtRank").GetComponent<Text> ().text);
 		Motor.Esperar (3.1f);
 		Assert.False (painel.activeSelf);
 
 		data.ultimaFaseJogadaNumero = 4;
 		data.jaHaviaJogado = 1;
-		var boasVindas = Cenas.Obj ("au", 0, 0).AddComponent<au> ();
-		boasVindas.txtNumero = Texto ();
-		boasVindas.txtBemVindo = Texto ();
 		Quadros ();
-		Assert.Equal ("4", boasVindas.txtNumero.text);
-		Assert.True (boasVindas.txtBemVindo.enabled);
+		Assert.Equal ("4", Achar ("txtNumero").GetComponent<Text> ().text);
+		Text bemVindo = Achar ("txtBemVindo").GetComponent<Text> ();
+		Assert.True (bemVindo.enabled);
 		data.jaHaviaJogado = 0;
 		Quadros ();
-		Assert.False (boasVindas.txtBemVindo.enabled);
+		Assert.False (bemVindo.enabled);
+	}
+
+	[Fact]
+	public void Rank_vem_do_tempo_por_estrela_sem_limite_de_byte_e_sem_estrelas_fica_o_anterior ()
+	{
+		var d = Cenas.Obj ("data", 0, 0).AddComponent<data> ();
+		foreach (var (tempo, estrelas, rank) in new[] { (10f, 1, "E"), (9f, 2, "C"), (3f, 0, "C") }) {
+			data.melhorTempoRecord = tempo;
+			data.estrelasTotalRecord = (byte)estrelas;
+			d.calculaRank ();
+			Assert.Equal (rank, data.melhorRank);
+		}
 	}
 
 	[Fact]
@@ -245,13 +247,15 @@ public class TestesGerais : Base
 		hora.horas = new[] { Texto (), Texto () };
 		var fps = Cenas.Obj ("fps", 0, 0).AddComponent<FPS> ();
 		fps.txtFrames = Texto ();
+		DateTime antes = DateTime.Now;
 		Motor.Esperar (5.5f);
+		DateTime depois = DateTime.Now;
 		Assert.Equal ("00", r.minutos.text);
 		Assert.Equal ("54", r.segundos.text);
 		Assert.Equal ("04", espera.segundos.text);
-		string h = DateTime.Now.Hour.ToString ();
-		Assert.Equal (h.Length == 1 && h != "0" && h != "1" ? h : h.PadLeft (2, '0'), hora.horas[0].text);
-		Assert.Equal (DateTime.Now.Minute.ToString ("00"), hora.horas[1].text);
+		string Hora (DateTime t) { string h = t.Hour.ToString (); return h.Length == 1 && h != "0" && h != "1" ? h : h.PadLeft (2, '0'); }
+		Assert.Contains (hora.horas[0].text, new[] { Hora (antes), Hora (depois) });
+		Assert.Contains (hora.horas[1].text, new[] { antes.Minute.ToString ("00"), depois.Minute.ToString ("00") });
 		Assert.Equal ("60.00", fps.txtFrames.text);
 		Motor.Esperar (56);
 		Assert.False (g.activeSelf);

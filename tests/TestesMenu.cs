@@ -115,22 +115,25 @@ public class TestesMenu : Base
 	[Fact]
 	public void Painel_do_primeiro_acesso_aparece_so_na_primeira_vez ()
 	{
-		foreach (bool primeiro in new[] { true, false }) {
-			Motor.Reiniciar ();
-			Cenas.Camera ();
-			var b = Cenas.Caixa<btnStart> (Cenas.Obj ("btnStart", 0, 0), 2, 1);
-			b.obj = Cenas.Obj ("obj", 0, 3);
-			b.painelInformativo = Cenas.Obj ("painelInformaModoJogo", 0, -3);
-			b.painelInformativo.AddComponent<painelInformaModoJogo> ();
-			Quadros ();
-			Assert.Equal (primeiro, b.painelInformativo.activeSelf);
-			Motor.Clicar (400, 240);
-			Assert.False (b.obj.activeSelf);
-			Motor.Esperar (0.2f);
-			Assert.True (b.obj.activeSelf);
-			Assert.Equal (1, PlayerPrefs.GetInt ("primeiroAcesso"));
-			Assert.False (b.painelInformativo && b.painelInformativo.activeSelf);
-		}
+		PlayerPrefs.DeleteAll ();
+		Jogo ();
+		GameObject painel = Achar ("painelInformaModoJogo");
+		Assert.True (painel.activeSelf);
+		Motor.Clicar (400, 336);
+		Motor.Esperar (0.2f);
+		Assert.False (painel);
+		Assert.Equal ("titulo", Application.loadedLevelName);
+		Assert.Equal (1, PlayerPrefs.GetInt ("primeiroAcesso"));
+		GameObject obj = Achar ("btnStart").GetComponent<btnStart> ().obj;
+		Assert.False (obj.activeSelf);
+		Motor.Clicar (688, 336);
+		Assert.False (obj.activeSelf);
+		Motor.Esperar (0.2f);
+		Assert.True (obj.activeSelf);
+		NovoLancamento ();
+		Motor.Reiniciar ();
+		Jogo ();
+		Assert.Null (Achar ("painelInformaModoJogo"));
 	}
 
 	[Fact]
@@ -182,22 +185,19 @@ public class TestesMenu : Base
 	[Fact]
 	public void Setas_da_selecao_movem_a_camera_um_passo_por_toque ()
 	{
-		GameObject cam = Cenas.Camera ();
-		var c = cam.AddComponent<cameraNaFase> ();
-		c.quantEstrelas = Cenas.Texto ("txtEstrelas", 0, 4, cam.transform);
-		c.larguraPagina = 18;
-		Cenas.Botao ("btnAdianto", 3, -4, cam.transform);
-		Cenas.Botao ("btnAtrazo", -3, -4, cam.transform);
-		data.estrelasTotalRecord = 7;
-		Motor.Pressionar (544, 48);
+		PlayerPrefs.SetInt ("estrelasTotalRecord", 7);
+		Jogo ();
+		Transform cam = Camera.main.transform;
+		float pagina = cam.GetComponent<cameraNaFase> ().larguraPagina;
+		Motor.Pressionar (736, 24);
 		Quadros (3);
-		Assert.Equal (18, cam.transform.position.x);
+		Assert.Equal (pagina, cam.position.x);
 		Motor.Soltar ();
 		Quadros ();
-		Motor.Clicar (544, 48);
-		Assert.Equal (36, cam.transform.position.x);
-		Motor.Clicar (256, 48);
-		Assert.Equal (18, cam.transform.position.x);
-		Assert.Equal ("7", c.quantEstrelas.text);
+		Motor.Clicar (736, 24);
+		Assert.Equal (2 * pagina, cam.position.x);
+		Motor.Clicar (64, 24);
+		Assert.Equal (pagina, cam.position.x);
+		Assert.Equal ("7", Achar ("quantEstrelas").GetComponent<Text> ().text);
 	}
 }

@@ -73,7 +73,9 @@ public class TestesPartida : Base
 	{
 		Jogo ("fase 2");
 		Motor.Clicar (208, 240);
-		GameObject.FindGameObjectWithTag ("Player").GetComponent<Rigidbody2D> ().velocity = new Vector2 (0.01f, 0);
+		GameObject bola = GameObject.FindGameObjectWithTag ("Player");
+		bola.GetComponent<bola> ().vel = 0;
+		bola.GetComponent<Rigidbody2D> ().velocity = new Vector2 (0.01f, 0);
 		Motor.Esperar (9.8f);
 		Assert.NotNull (GameObject.FindGameObjectWithTag ("Player"));
 		Motor.Esperar (0.3f);
@@ -142,15 +144,15 @@ public class TestesPartida : Base
 		Motor.Clicar (alvoX, alvoY);
 		Assert.Null (GameObject.FindGameObjectWithTag ("Player"));
 		Assert.Equal (0, local.quantToques);
+		Quadros (2);
+		Assert.False (canvas.painelSairAtivo);
+		Motor.Tecla ("escape");
+		Quadros ();
+		Assert.Equal (0, Time.timeScale);
 		Motor.Clicar (496, 240);
 		Quadros (2);
 		Assert.False (ct.activeSelf);
 		Assert.Equal (1, Time.timeScale);
-		Motor.Tecla ("escape");
-		Quadros ();
-		Motor.Clicar (400, 400);
-		Quadros (2);
-		Assert.False (canvas.painelSairAtivo);
 		Motor.Tecla ("escape");
 		Quadros ();
 		Motor.Clicar (304, 240);

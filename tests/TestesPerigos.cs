@@ -272,7 +272,10 @@ public class TestesPerigos : Base
 			var evento = P (0, 0);
 			evento.SetActive (cena != "fase 29");
 			Cenas.Obj ("fases", 0, 0).AddComponent<fases> ().objeto = new[] { evento };
-			Quadros ();
+			// A count left over from an earlier level starts again at 0.
+			fases.valor = (byte)valor;
+			Motor.Esperar (0.2f);
+			Assert.Equal (cena != "fase 29", evento.activeSelf);
 			fases.valor = (byte)valor;
 			Motor.Esperar (0.2f);
 			Assert.Equal (cena == "fase 29", evento.activeSelf);

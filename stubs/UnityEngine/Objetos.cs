@@ -64,7 +64,6 @@ namespace UnityEngine
                 if (t != typeof(RectTransform) && t != typeof(Transform)) AddComponent(t);
         }
 
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return ativo; } }
 
         /// <summary>Live: not destroyed, not a prefab, active with all its parents.</summary>
@@ -105,10 +104,8 @@ namespace UnityEngine
         public GameObject gameObject;
         public Transform transform { get { return gameObject.transform; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-        public bool CompareTag(string t) { return gameObject.CompareTag(t); }
     }
 
     public class Behaviour : Component

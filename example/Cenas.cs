@@ -78,6 +78,14 @@ public static class Cenas
 		return s;
 	}
 
+	/// <summary>The music player; somFundo keeps the first one through scene loads.</summary>
+	public static void Musica ()
+	{
+		var g = Obj ("somFundo", 0, 0, null, "audio");
+		g.AddComponent<AudioSource> ();
+		g.AddComponent<somFundo> ().musica = Clipes ("musica", 5, 60);
+	}
+
 	public static data Data ()
 	{
 		var g = Obj ("data", 0, 0, null, "data");
@@ -113,9 +121,7 @@ public static class Cenas
 		var relogioAp = cam.AddComponent<ap> ();
 		relogioAp.horas = new[] { Texto ("hora", -7, 4.5f), Texto ("minuto", -6, 4.5f) };
 		Data ();
-		var musica = Obj ("somFundo", 0, 0, null, "audio");
-		musica.AddComponent<AudioSource> ();
-		musica.AddComponent<somFundo> ().musica = Clipes ("musica", 5, 60);
+		Musica ();
 		Som ();
 
 		Rotulo (Botao ("txtStart", 0, 2).gameObject, "txtStart");
@@ -172,7 +178,7 @@ public static class Cenas
 		PainelSair ();
 	}
 
-	/// <summary>An idioma label on the object's own Text, as the title's buttons carry theirs.</summary>
+	/// <summary>An idioma label on the object's own Text, as the title's buttons and a level's name carry theirs.</summary>
 	public static void Rotulo (GameObject g, string nome)
 	{
 		var rotulo = g.AddComponent<idioma> ();
@@ -229,9 +235,7 @@ public static class Cenas
 		Caixa<BoxCollider2D> (Obj ("paredeDireita", 8.8f, 0, null, "cenario"), 1, 12);
 		Caixa<BoxCollider2D> (Sprite ("muro", 0, 3.5f, null, "cenario"), 2, 2);
 
-		var nome = Texto ("nomeFase", 0, 4.5f).gameObject.AddComponent<idioma> ();
-		nome.nome = "nomeFase";
-		nome.txtFrase = nome.GetComponent<Text> ();
+		Rotulo (Obj ("nomeFase", 0, 4.5f), "nomeFase");
 		PainelSair ();
 
 		if (n == 1) {

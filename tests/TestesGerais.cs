@@ -97,12 +97,11 @@ public class TestesGerais : Base
 
 		data.idioma = 1;
 		Motor.Carregar ("fase 2");
-		var menu = Texto ().gameObject.AddComponent<idioma> ();
-		menu.nome = "txtStart";
-		menu.txtFrase = menu.GetComponent<Text> ();
+		GameObject menu = Cenas.Obj ("menu", 0, 0);
+		Cenas.Rotulo (menu, "txtStart");
 		Quadros ();
 		Assert.Equal ("Stage 2", Achar ("nomeFase").GetComponent<Text> ().text);
-		Assert.Equal ("", menu.txtFrase.text);
+		Assert.Equal ("", menu.GetComponent<Text> ().text);
 	}
 
 	[Fact]
@@ -209,11 +208,7 @@ public class TestesGerais : Base
 	public void Musica_segue_o_grupo_da_cena_baixa_com_efeitos_e_um_so_tocador_fica ()
 	{
 		foreach (string nome in Enumerable.Range (0, 80).Select (i => i == 0 ? "titulo" : "c" + i))
-			Motor.Cena (nome, () => {
-				var g = Cenas.Obj ("somFundo", 0, 0, null, "audio");
-				g.AddComponent<AudioSource> ();
-				g.AddComponent<somFundo> ().musica = Cenas.Clipes ("musica", 5, 60);
-			});
+			Motor.Cena (nome, Cenas.Musica);
 		foreach (var (cena, clipe) in new[] { ("titulo", 0), ("c5", 1), ("c10", 2), ("c61", 2), ("c62", 3), ("c79", 4) }) {
 			Motor.Carregar (cena);
 			Quadros (2);

@@ -32,12 +32,12 @@ public class ap : MonoBehaviour
 		dataHora[0] =  DateTime.Now.Day.ToString();
 		dataHora[1] =  DateTime.Now.Month.ToString();
 		dataHora[2] =  DateTime.Now.Year.ToString();
-		dataHora[3] =  DateTime.Now.Hour.ToString();
+		dataHora[3] =  DateTime.Now.Hour.ToString("00");
 		dataHora[4] =  DateTime.Now.Minute.ToString();
 		dataHora[5] =  DateTime.Now.Second.ToString();
 			
-			// Pads single-digit values to two digits, e.g. minute 5 shows "05"; hours are padded
-			// only for 0 and 1.
+			// Pads single-digit values to two digits, e.g. minute 5 shows "05"; the hour is read
+			// with two digits.
 			switch (dataHora[3])
 			{
 				case "0":
@@ -92,11 +92,11 @@ public class ap : MonoBehaviour
 		{
 			tempo += 1 * Time.deltaTime;
 			transform.Rotate(0.3f * Time.deltaTime , 0 , 0);
-			// rotation.x is a quaternion part between -1 and 1, so neither threshold is reached.
-			if (transform.rotation.x <= -8)
+			// The thresholds are the x angle in degrees, signed as from -180 to 180.
+			if (Mathf.DeltaAngle (0, transform.eulerAngles.x) <= -8)
 				GetComponent<Light>().intensity = 1;
 
-			if (transform.rotation.x >= -26)
+			if (Mathf.DeltaAngle (0, transform.eulerAngles.x) >= -26)
 				GetComponent<Light>().intensity = 0.4f;
 		}
 		

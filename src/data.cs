@@ -10,11 +10,11 @@ public class data : MonoBehaviour{
 	
 	GameObject[] co;
 	public static byte[] placarFinal;
-	public static byte estrelasTotal;
+	public static int estrelasTotal;
 	static public float melhorTempo;
 	static public string melhorRank;
 
-	public static byte estrelasTotalRecord;
+	public static int estrelasTotalRecord;
 	public static float melhorTempoRecord;
 
 	public static byte somaApenasUmaVez;
@@ -51,11 +51,11 @@ public class data : MonoBehaviour{
 
     public void Awake ()
     {
-		// If another "data" object already exists, co[0] is destroyed so one copy survives scene
-		// loads; which copy goes depends on the order FindGameObjectsWithTag returns.
+		// If another "data" object already exists, this new copy is destroyed so the kept one
+		// survives scene loads.
 		co = GameObject.FindGameObjectsWithTag ("data");
 		if(co.Length > 1)
-			Destroy(co[0]);
+			Destroy(gameObject);
 
 		DontDestroyOnLoad(gameObject);
 		nuvensAtivas = false;
@@ -170,7 +170,7 @@ public class data : MonoBehaviour{
 		
 	/// <summary>
 	/// The static flag limits the sum to once per run, so a scene reload does not add stars again.
-	/// Level scores outside 1 to 3 add nothing. The byte total wraps past 255.
+	/// Level scores outside 1 to 3 add nothing.
 	/// </summary>
 	public void somaEstrelas(){
 		if(somaApenasUmaVez == 0 ){
@@ -297,7 +297,7 @@ public class data : MonoBehaviour{
 				PlayerPrefs.SetInt ("estrelasTotalRecord", estrelasTotalRecord);
 				
 			}
-			if( !(melhorTempo >= melhorTempoRecord) && estrelasTotal > estrelasTotalRecord){
+			if( !(melhorTempo >= melhorTempoRecord) && estrelasTotal >= estrelasTotalRecord){
 				melhorTempoRecord = melhorTempo;
 				PlayerPrefs.SetFloat ("melhorTempoRecord", melhorTempoRecord);
 				print(melhorTempo);
@@ -377,7 +377,7 @@ public class data : MonoBehaviour{
 				PlayerPrefs.SetFloat ("melhorTempo", melhorTempo);
 			
 			if (PlayerPrefs.HasKey ("estrelasTotalRecord"))
-				estrelasTotalRecord = (byte)PlayerPrefs.GetInt ("estrelasTotalRecord");
+				estrelasTotalRecord = PlayerPrefs.GetInt ("estrelasTotalRecord");
 			
 			else
 				PlayerPrefs.SetInt ("estrelasTotalRecord", estrelasTotalRecord);

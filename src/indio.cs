@@ -135,11 +135,13 @@ public class indio : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// A ball hit starts the knockout and resets the touch count.
+	/// A ball hit starts the knockout anew, stopping the clears still pending from an earlier hit,
+	/// and resets the touch count.
 	/// </summary>
 	public void OnCollisionEnter2D(Collision2D colidiu){
 		
 		if (colidiu.gameObject.name == "Bola(Clone)") {
+			StopAllCoroutines ();
 			nocauteado = true;
 			local.quantToques = 0;
 		}

@@ -67,10 +67,9 @@ public class somFundo : MonoBehaviour
 	public void NaoDestroi()
 	{
 		audios = GameObject.FindGameObjectsWithTag ("audio");
-		// Only the second tagged object is removed, keeping one music player when a scene brings
-		// another copy.
+		// The copy that a scene brings is removed, keeping the one music player already playing.
 		if (audios.Length > 1)
-			Destroy (audios [1]);
+			Destroy (gameObject);
 
 		DontDestroyOnLoad (gameObject);
 

@@ -240,13 +240,13 @@ public class tutorial : MonoBehaviour {
 
     public virtual void mudaIdioma () {
         if (Input.GetKeyDown ("p")) {
-            // The value is saved before the wrap below, so pressing the key on 9 stores 10, while
-            // the in-memory value wraps to 0.
+            // Pressing the key on 9 goes to 10, which the wrap below sets back to 0 and saves.
             data.idioma++;
             PlayerPrefs.SetInt ("idioma", data.idioma);
         }
         if (data.idioma > 9) {
             data.idioma = 0;
+            PlayerPrefs.SetInt ("idioma", data.idioma);
         }
     }
 }

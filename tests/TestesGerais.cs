@@ -109,6 +109,7 @@ public class TestesGerais : Base
 	{
 		PlayerPrefs.SetInt ("pFinal1", 1);
 		PlayerPrefs.SetFloat ("melhorTempoRecord", 5);
+		PlayerPrefs.SetFloat ("melhorTempo", 6);
 		Jogo ();
 		Assert.True (canvas.tempo > 0);
 		Motor.Clicar (112, 336);
@@ -120,6 +121,9 @@ public class TestesGerais : Base
 		Assert.Equal ("D", Achar ("txtRank").GetComponent<Text> ().text);
 		Motor.Esperar (3.1f);
 		Assert.False (painel.activeSelf);
+		data.melhorTempo = 4;
+		Quadros ();
+		Assert.Equal (4, PlayerPrefs.GetFloat ("melhorTempoRecord"));
 
 		data.ultimaFaseJogadaNumero = 4;
 		data.jaHaviaJogado = 1;
@@ -248,8 +252,7 @@ public class TestesGerais : Base
 		Assert.Equal ("00", r.minutos.text);
 		Assert.Equal ("54", r.segundos.text);
 		Assert.Equal ("04", espera.segundos.text);
-		string Hora (DateTime t) { string h = t.Hour.ToString (); return h.Length == 1 && h != "0" && h != "1" ? h : h.PadLeft (2, '0'); }
-		Assert.Contains (hora.horas[0].text, new[] { Hora (antes), Hora (depois) });
+		Assert.Contains (hora.horas[0].text, new[] { antes.Hour.ToString ("00"), depois.Hour.ToString ("00") });
 		Assert.Contains (hora.horas[1].text, new[] { antes.Minute.ToString ("00"), depois.Minute.ToString ("00") });
 		Assert.Equal ("60.00", fps.txtFrames.text);
 		Motor.Esperar (56);
@@ -259,6 +262,16 @@ public class TestesGerais : Base
 		r.divideMinutos ();
 		Assert.Equal (3, relogio.minutosRestantes);
 		Assert.Equal (60, relogio.contador);
+
+		var sol = Cenas.Obj ("sol", 0, 0).AddComponent<ap> ();
+		sol.horas = new[] { Texto (), Texto () };
+		Light luz = sol.gameObject.AddComponent<Light> ();
+		sol.transform.rotation = Quaternion.Euler (-30, 0, 0);
+		Quadros ();
+		Assert.Equal (1, luz.intensity);
+		sol.transform.rotation = Quaternion.identity;
+		Quadros ();
+		Assert.Equal (0.4f, luz.intensity);
 	}
 
 	[Fact]

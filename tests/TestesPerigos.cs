@@ -173,6 +173,13 @@ public class TestesPerigos : Base
 		Quadros (2);
 		Perto (new Vector3 (6.33333f, 1.45f), g.transform.position);
 		Assert.False (i.lanca.activeSelf);
+		// A second hit 2 s later keeps it down for 3 s from that hit.
+		Motor.Esperar (2);
+		bola.transform.position = new Vector3 (0, -5);
+		Quadros ();
+		bola.transform.position = g.transform.position;
+		Motor.Esperar (2);
+		Perto (new Vector3 (6.33333f, 1.45f), g.transform.position);
 	}
 
 	[Fact]

@@ -151,6 +151,13 @@ namespace UnityEngine
     {
         public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp(t, 0, 1); }
+
+        /// <summary>The shortest turn from current to target, in degrees from -180 to 180.</summary>
+        public static float DeltaAngle(float current, float target)
+        {
+            float d = (target - current) % 360;
+            return d > 180 ? d - 360 : d < -180 ? d + 360 : d;
+        }
     }
 
     public static class Random

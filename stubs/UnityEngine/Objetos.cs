@@ -141,6 +141,8 @@ namespace UnityEngine
             return c;
         }
 
+        public void StopAllCoroutines() { Motor.rotinas.RemoveAll(c => c.dono == this); }
+
         public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1); }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)

@@ -36,18 +36,8 @@ public class ap : MonoBehaviour
 		dataHora[4] =  DateTime.Now.Minute.ToString();
 		dataHora[5] =  DateTime.Now.Second.ToString();
 			
-			// Pads single-digit values to two digits, e.g. minute 5 shows "05"; the hour is read
-			// with two digits.
-			switch (dataHora[3])
-			{
-				case "0":
-					dataHora[3] = "00";
-				break;
-					case "1":
-					dataHora[3] = "01";
-				break;
-			}
-
+			// Pads single-digit minutes to two digits, e.g. minute 5 shows "05"; the hour is read
+			// with two digits above.
 			switch (dataHora[4])
 			{
 				

@@ -142,7 +142,7 @@ public class TestesGerais : Base
 		var d = Cenas.Obj ("data", 0, 0).AddComponent<data> ();
 		foreach (var (tempo, estrelas, rank) in new[] { (10f, 1, "E"), (9f, 2, "C"), (3f, 0, "C") }) {
 			data.melhorTempoRecord = tempo;
-			data.estrelasTotalRecord = (byte)estrelas;
+			data.estrelasTotalRecord = estrelas;
 			d.calculaRank ();
 			Assert.Equal (rank, data.melhorRank);
 		}

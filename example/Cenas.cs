@@ -118,8 +118,8 @@ public static class Cenas
 	public static void Titulo ()
 	{
 		var cam = Camera ();
-		var relogioAp = cam.AddComponent<ap> ();
-		relogioAp.horas = new[] { Texto ("hora", -7, 4.5f), Texto ("minuto", -6, 4.5f) };
+		var relogioCiclo = cam.AddComponent<cicloDia> ();
+		relogioCiclo.horas = new[] { Texto ("hora", -7, 4.5f), Texto ("minuto", -6, 4.5f) };
 		Data ();
 		Musica ();
 		Som ();
@@ -166,10 +166,10 @@ public static class Cenas
 			seta.gameObject.AddComponent<botoesDesabilitaSetas> ();
 		}
 
-		var boasVindas = Obj ("au", 0, 0).AddComponent<au> ();
-		boasVindas.txtNumero = Texto ("txtNumero", 3, 4.5f, boasVindas.transform);
-		boasVindas.txtBemVindo = Texto ("txtBemVindo", 4, 4.5f, boasVindas.transform);
-		boasVindas.txtBemVindo.text = "Bem-vindo!";
+		var telaBoasVindas = Obj ("boasVindas", 0, 0).AddComponent<boasVindas> ();
+		telaBoasVindas.txtNumero = Texto ("txtNumero", 3, 4.5f, telaBoasVindas.transform);
+		telaBoasVindas.txtBemVindo = Texto ("txtBemVindo", 4, 4.5f, telaBoasVindas.transform);
+		telaBoasVindas.txtBemVindo.text = "Bem-vindo!";
 
 		var bandeira = Sprite ("bandeira", -4.5f, 4);
 		var textura = bandeira.AddComponent<idiomaTextura> ();

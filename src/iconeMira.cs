@@ -5,7 +5,7 @@ using UnityEngine;
 /// seconds.
 /// </summary>
 [System.Serializable]
-public class iconeMira : aq
+public class iconeMira : vaiVem
 {
     public byte movimento;
     public override void Start()

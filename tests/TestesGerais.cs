@@ -242,7 +242,7 @@ public class TestesGerais : Base
 		data.faseMaximaJogada = 1;
 		var espera = Cenas.Obj ("reloginho", 0, 0).AddComponent<reloginho> ();
 		espera.segundos = Texto ();
-		var hora = Cenas.Obj ("Main Camera", 0, 0).AddComponent<ap> ();
+		var hora = Cenas.Obj ("Main Camera", 0, 0).AddComponent<cicloDia> ();
 		hora.horas = new[] { Texto (), Texto () };
 		var fps = Cenas.Obj ("fps", 0, 0).AddComponent<FPS> ();
 		fps.txtFrames = Texto ();
@@ -263,7 +263,7 @@ public class TestesGerais : Base
 		Assert.Equal (3, relogio.minutosRestantes);
 		Assert.Equal (60, relogio.contador);
 
-		var sol = Cenas.Obj ("sol", 0, 0).AddComponent<ap> ();
+		var sol = Cenas.Obj ("sol", 0, 0).AddComponent<cicloDia> ();
 		sol.horas = new[] { Texto (), Texto () };
 		Light luz = sol.gameObject.AddComponent<Light> ();
 		sol.transform.rotation = Quaternion.Euler (-30, 0, 0);

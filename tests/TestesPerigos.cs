@@ -21,10 +21,10 @@ public class TestesPerigos : Base
 	}
 
 	[Fact]
-	public void aq_vai_e_volta ()
+	public void vaiVem_vai_e_volta ()
 	{
-		var a = Cenas.Obj ("aq", 0, 0).AddComponent<aq> ();
-		a.nome = "aq";
+		var a = Cenas.Obj ("vaiVem", 0, 0).AddComponent<vaiVem> ();
+		a.nome = "vaiVem";
 		a.pontoPartida = P (0, 0);
 		a.pontoDeslocamento = new[] { P (5, 0) };
 		a.tempoTransicao = 1;

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Welcome screen showing the last level played, with the greeting shown only to returning players.
 /// </summary>
-public class au : MonoBehaviour
+public class boasVindas : MonoBehaviour
 {
 
     public Text txtNumero, txtBemVindo;

@@ -5,7 +5,7 @@ using UnityEngine;
 /// direction every tempoTransicao seconds.
 /// </summary>
 [System.Serializable]
-public class aq : MonoBehaviour
+public class vaiVem : MonoBehaviour
 {
     public string nome;
     public GameObject[] pontoDeslocamento;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System;
 
 [System.Serializable]
-public class ap : MonoBehaviour 
+public class cicloDia : MonoBehaviour 
 {
 	public string[] dataHora;
 	public  float tempo;
@@ -25,7 +25,7 @@ public class ap : MonoBehaviour
 	
 	 public void horaData()
 	{
-	    // Only the object named "Main Camera" reads the clock; every other ap instance keeps empty
+	    // Only the object named "Main Camera" reads the clock; every other cicloDia instance keeps empty
 	    // strings.
 	    if(name == "Main Camera")
 		{

@@ -73,7 +73,7 @@ public static class Cenas
 		var g = Obj ("som", 0, 0);
 		var fontes = new[] { g.AddComponent<AudioSource> (), g.AddComponent<AudioSource> (), g.AddComponent<AudioSource> () };
 		var s = g.AddComponent<som> ();
-		s.cx = Clipes ("efeito", 20, 0.5f);
+		s.efeitos = Clipes ("efeito", 20, 0.5f);
 		s.aS = fontes;
 		return s;
 	}
@@ -101,17 +101,17 @@ public static class Cenas
 		return d;
 	}
 
-	/// <summary>The exit panel: painelSair shows ct, which holds the screen block and the two answers.</summary>
+	/// <summary>The exit panel: painelSair shows its panel, which holds the screen block and the two answers.</summary>
 	public static painelSair PainelSair ()
 	{
 		var p = Obj ("painelSair", 0, 0).AddComponent<painelSair> ();
-		p.ct = Obj ("ct", 0, 0);
-		p.ct.transform.parent = p.transform;
-		p.ct.transform.position = new Vector3 (0, 0, -5);
-		Caixa<bloqueioTela> (Obj ("bloqueioTela", 0, 0, p.ct.transform), 20, 12);
-		Texto ("txtSair", 0, 2, p.ct.transform).text = "?";
-		Botao ("btnSim", -2, 0, p.ct.transform).transform.position = new Vector3 (-2, 0, -6);
-		Botao ("btnNao", 2, 0, p.ct.transform).transform.position = new Vector3 (2, 0, -6);
+		p.painel = Obj ("painel", 0, 0);
+		p.painel.transform.parent = p.transform;
+		p.painel.transform.position = new Vector3 (0, 0, -5);
+		Caixa<bloqueioTela> (Obj ("bloqueioTela", 0, 0, p.painel.transform), 20, 12);
+		Texto ("txtSair", 0, 2, p.painel.transform).text = "?";
+		Botao ("btnSim", -2, 0, p.painel.transform).transform.position = new Vector3 (-2, 0, -6);
+		Botao ("btnNao", 2, 0, p.painel.transform).transform.position = new Vector3 (2, 0, -6);
 		return p;
 	}
 

@@ -7,12 +7,12 @@ using UnityEngine.SceneManagement;
 public class botoesDesabilitaSetas : MonoBehaviour
 {
 	public Image img;
-	public Collider2D rb;
+	public Collider2D col;
 
 	public virtual void Start ()
 	{
 		img = GetComponent <Image> ();
-		rb = GetComponent <Collider2D> ();
+		col = GetComponent <Collider2D> ();
 	}
 	
 	/// <summary>
@@ -22,10 +22,10 @@ public class botoesDesabilitaSetas : MonoBehaviour
 	{
 		if(data.vida == 0){
 			img.enabled = false;
-			rb.enabled = false;
+			col.enabled = false;
 		} else {
 			img.enabled = true;
-			rb.enabled = true;
+			col.enabled = true;
 		}
 	}
 }

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 [System.Serializable]
 public class data : MonoBehaviour{
 	
-	GameObject[] co;
+	GameObject[] copias;
 	public static byte[] placarFinal;
 	public static int estrelasTotal;
 	static public float melhorTempo;
@@ -53,8 +53,8 @@ public class data : MonoBehaviour{
     {
 		// If another "data" object already exists, this new copy is destroyed so the kept one
 		// survives scene loads.
-		co = GameObject.FindGameObjectsWithTag ("data");
-		if(co.Length > 1)
+		copias = GameObject.FindGameObjectsWithTag ("data");
+		if(copias.Length > 1)
 			Destroy(gameObject);
 
 		DontDestroyOnLoad(gameObject);

@@ -12,7 +12,7 @@ public class joaninha : voadores {
 	public void Start () {
 	
 		SpriteMorto.SetActive (false);
-		c = GetComponent<Collider2D> ();
+		col = GetComponent<Collider2D> ();
 	}
 	
 	public override void Update () {
@@ -56,7 +56,7 @@ public class joaninha : voadores {
 	
 		if (colidiu.gameObject.CompareTag ("Player")) {
 			
-			c.enabled = false;
+			col.enabled = false;
 			canvas.chances++;
 			morto = true;
 			SpriteVivo.SetActive (false);

@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Opens the exit panel. The panel object ct is shown whenever the static canvas.painelSairAtivo is
+/// Opens the exit panel. The panel object painel is shown whenever the static canvas.painelSairAtivo is
 /// true.
 /// </summary>
 [System.Serializable]
 public class painelSair : MonoBehaviour
 {
-    public GameObject ct;
+    public GameObject painel;
 
 
     // Use this for initialization
@@ -38,8 +38,8 @@ public class painelSair : MonoBehaviour
         // The panel is set active or inactive every frame, so whatever closes it only has to clear
         // canvas.painelSairAtivo.
         if (canvas.painelSairAtivo == ativado)
-            ct.SetActive(true);
+            painel.SetActive(true);
         else
-            ct.SetActive(false);
+            painel.SetActive(false);
     }
 }

@@ -7,7 +7,7 @@ public class passaro : voadores {
 	public passaro() {}
 
 	/// <summary>
-	/// c is never assigned here, so it must already be set before a hit disables it.
+	/// col is never assigned here, so it must already be set before a hit disables it.
 	/// </summary>
 	public void Start () {
 
@@ -59,7 +59,7 @@ public class passaro : voadores {
 			SpriteVivo.SetActive (false);
 			SpriteMorto.SetActive (true);
 			fases.valor++;
-			c.enabled = false;
+			col.enabled = false;
 		}
 
 	}

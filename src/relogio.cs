@@ -18,7 +18,7 @@ public class relogio : MonoBehaviour
 	public static float contador = 0;
 	public static byte minutosRestantes;
 
-	public GameObject cu;
+	public GameObject objetoRelogio;
 
 
 	// Use this for initialization
@@ -107,7 +107,7 @@ public class relogio : MonoBehaviour
 		if(contador <= 0)
 		{
 			yield return new WaitForSeconds(1);
-			cu.SetActive(false);
+			objetoRelogio.SetActive(false);
 		}
 	}
 

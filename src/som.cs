@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class som : MonoBehaviour 
 {
-	public AudioClip[] cx;
+	public AudioClip[] efeitos;
 
 	public AudioSource[] aS;
 
@@ -25,7 +25,7 @@ public class som : MonoBehaviour
 		for (byte c = 0; c < 3; c++) 
 			if (!aS [c]) { 
 				aS = GetComponents<AudioSource> ();
-				aS [c].clip = cx [0];
+				aS [c].clip = efeitos [0];
 				break;
 			}
 
@@ -44,7 +44,7 @@ public class som : MonoBehaviour
 	public void tocaSom()
 	{
 		bool verdade = true;
-		// Each case plays one clip from cx on the first empty slot of aS and clears toca, so a
+		// Each case plays one clip from efeitos on the first empty slot of aS and clears toca, so a
 		// request is served once.
 		switch (idSom) 
 		{
@@ -60,7 +60,7 @@ public class som : MonoBehaviour
 						    // filled again before Play.
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [0];
+						    aS [c].clip = efeitos [0];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -76,7 +76,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [1];
+						    aS [c].clip = efeitos [1];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -92,7 +92,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [2];
+						    aS [c].clip = efeitos [2];
 
 						    // This effect is played quieter than the others.
 						    aS[c].volume = 0.3f;
@@ -110,7 +110,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [3];
+						    aS [c].clip = efeitos [3];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -126,7 +126,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [4];
+						    aS [c].clip = efeitos [4];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -142,7 +142,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [5];
+						    aS [c].clip = efeitos [5];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -159,7 +159,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [6];
+						    aS [c].clip = efeitos [6];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -176,7 +176,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [7];
+						    aS [c].clip = efeitos [7];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -193,7 +193,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [8];
+						    aS [c].clip = efeitos [8];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -208,7 +208,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [9];
+						    aS [c].clip = efeitos [9];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;
@@ -219,7 +219,7 @@ public class som : MonoBehaviour
 		    case 10:
 			    if(toca == verdade)
 			    {
-					// Picks one of three variants, cx 10, 11 or 12, each time this sound is
+					// Picks one of three variants, efeitos 10, 11 or 12, each time this sound is
 					// requested.
 					somAleatorio ();
 					if(randomSom == 0)
@@ -229,7 +229,7 @@ public class som : MonoBehaviour
 							{ 
 								toca = false;
 								aS = GetComponents<AudioSource> ();
-								aS [c].clip = cx [10];
+								aS [c].clip = efeitos [10];
 								aS[c].volume = 0.5f;
 								aS[c].Play ();
 								break;
@@ -242,7 +242,7 @@ public class som : MonoBehaviour
 							{ 
 								toca = false;
 								aS = GetComponents<AudioSource> ();
-								aS [c].clip = cx [11];
+								aS [c].clip = efeitos [11];
 								aS[c].volume = 0.5f;
 								aS[c].Play ();
 								break;
@@ -255,7 +255,7 @@ public class som : MonoBehaviour
 							{ 
 								toca = false;
 								aS = GetComponents<AudioSource> ();
-								aS [c].clip = cx [12];
+								aS [c].clip = efeitos [12];
 								aS[c].volume =0.5f;
 								aS[c].Play ();
 								break;
@@ -272,7 +272,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [13];
+						    aS [c].clip = efeitos [13];
 						    aS[c].volume = 0.5f;
 						    aS [c].Play ();
 						    break;
@@ -288,7 +288,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [14];
+						    aS [c].clip = efeitos [14];
 						    aS[c].volume = 0.5f;
 						    aS [c].Play ();
 						    break;
@@ -303,7 +303,7 @@ public class som : MonoBehaviour
 			    {
 				    aS = GetComponents<AudioSource> ();
 				    toca = false;
-				    aS [2].clip = cx [15];
+				    aS [2].clip = efeitos [15];
 				    aS[2].volume = 0.5f;
 				    aS [2].Play ();
 			    }
@@ -317,7 +317,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [16];
+						    aS [c].clip = efeitos [16];
 						    aS[c].volume = 0.5f;
 						    aS [c].Play ();
 						    break;
@@ -333,7 +333,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [17];
+						    aS [c].clip = efeitos [17];
 						    aS[c].volume = 0.5f;
 						    aS [c].Play ();
 						    break;
@@ -349,7 +349,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [18];
+						    aS [c].clip = efeitos [18];
 						    aS[c].volume = 0.5f;
 						    aS [c].Play ();
 						    break;
@@ -365,7 +365,7 @@ public class som : MonoBehaviour
 					    { 
 						    aS = GetComponents<AudioSource> ();
 						    toca = false;
-						    aS [c].clip = cx [19];
+						    aS [c].clip = efeitos [19];
 						    aS[c].volume = 1;
 						    aS [c].Play ();
 						    break;

@@ -16,7 +16,7 @@ public class voadores : MonoBehaviour {
     public Vector3 posicaoInicial;
     public Vector3 posicaoFinal;
 
-    public Collider2D c;
+    public Collider2D col;
 
     public virtual void Update() { }
     public virtual void voar() { }

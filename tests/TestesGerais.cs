@@ -158,12 +158,12 @@ public class TestesGerais : Base
 		som.toca = true;
 		Quadros (2);
 		Assert.False (som.toca);
-		Assert.Same (s.cx[3], fontes[0].clip);
+		Assert.Same (s.efeitos[3], fontes[0].clip);
 		Assert.True (fontes[0].isPlaying);
 		som.idSom = 10;
 		som.toca = true;
 		Quadros ();
-		Assert.Contains (fontes[1].clip, s.cx.Skip (10).Take (3));
+		Assert.Contains (fontes[1].clip, s.efeitos.Skip (10).Take (3));
 		Assert.Equal (0.5f, fontes[1].volume);
 
 		var pedra = Cenas.Obj ("pedra", 0, 0);
@@ -184,28 +184,28 @@ public class TestesGerais : Base
 	{
 		som s = Cenas.Som ();
 		AudioSource[] fontes = s.GetComponents<AudioSource> ();
-		s.cx[5] = new AudioClip ("longo", 2);
+		s.efeitos[5] = new AudioClip ("longo", 2);
 		Quadros ();
 		foreach (byte id in new byte[] { 1, 4, 5 }) {
 			som.idSom = id;
 			som.toca = true;
 			Quadros ();
 		}
-		Assert.Equal (new[] { s.cx[1], s.cx[4], s.cx[5] }, fontes.Select (f => f.clip));
+		Assert.Equal (new[] { s.efeitos[1], s.efeitos[4], s.efeitos[5] }, fontes.Select (f => f.clip));
 		som.idSom = 6;
 		som.toca = true;
 		Quadros (5);
 		Assert.True (som.toca);
 		Motor.Esperar (0.5f);
 		Assert.False (som.toca);
-		Assert.Same (s.cx[6], fontes[0].clip);
+		Assert.Same (s.efeitos[6], fontes[0].clip);
 		som.idSom = 13;
 		som.toca = true;
 		Quadros ();
 		Assert.True (som.toca);
 		Motor.Esperar (1.5f);
 		Assert.False (som.toca);
-		Assert.Same (s.cx[15], fontes[2].clip);
+		Assert.Same (s.efeitos[15], fontes[2].clip);
 	}
 
 	[Fact]
@@ -238,7 +238,7 @@ public class TestesGerais : Base
 		var r = g.AddComponent<relogio> ();
 		r.minutos = Texto ();
 		r.segundos = Texto ();
-		r.cu = g;
+		r.objetoRelogio = g;
 		data.faseMaximaJogada = 1;
 		var espera = Cenas.Obj ("reloginho", 0, 0).AddComponent<reloginho> ();
 		espera.segundos = Texto ();
@@ -323,7 +323,7 @@ public class TestesGerais : Base
 		var guardado = Cenas.Obj ("guardado", 0, 0).AddComponent<naoDestroi> ();
 		var nome = Cenas.Obj ("nomeFase", 3, 3).AddComponent<posicao> ();
 		var tam = Cenas.Obj ("tamanho", 0, 0).AddComponent<tamanho> ();
-		tam.cy = new Vector3 (2, 3, 4);
+		tam.escala = new Vector3 (2, 3, 4);
 		var bola = Cenas.Obj ("testeBola", 0, 0).AddComponent<teste> ();
 		bola.nome = "testeBola";
 		var gira = Cenas.Obj ("gira", 0, 0).AddComponent<teste> ();

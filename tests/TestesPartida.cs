@@ -54,7 +54,7 @@ public class TestesPartida : Base
 			g.AddComponent<BoxCollider2D> ().size = new Vector2 (1, 3);
 			if (nome == "Passaro voando") {
 				var p = g.AddComponent<passaro> ();
-				p.c = g.GetComponent<Collider2D> ();
+				p.col = g.GetComponent<Collider2D> ();
 				p.SpriteVivo = Cenas.Obj ("vivo", 0, 0, g.transform);
 				p.SpriteMorto = Cenas.Obj ("morto", 0, 0, g.transform);
 				p.posicaoInicial = p.posicaoFinal = g.transform.position;
@@ -137,8 +137,8 @@ public class TestesPartida : Base
 		Assert.True (musica.isPlaying);
 		Motor.Tecla ("escape");
 		Quadros ();
-		GameObject ct = Achar ("ct");
-		Assert.True (ct.activeSelf);
+		GameObject painel = Achar ("painel");
+		Assert.True (painel.activeSelf);
 		Assert.Equal (0, Time.timeScale);
 		Assert.False (musica.isPlaying);
 		Motor.Clicar (alvoX, alvoY);
@@ -151,7 +151,7 @@ public class TestesPartida : Base
 		Assert.Equal (0, Time.timeScale);
 		Motor.Clicar (496, 240);
 		Quadros (2);
-		Assert.False (ct.activeSelf);
+		Assert.False (painel.activeSelf);
 		Assert.Equal (1, Time.timeScale);
 		Motor.Tecla ("escape");
 		Quadros ();

@@ -194,7 +194,7 @@ public class TestesPerigos : Base
 			voadores v = ehJoaninha ? (voadores)g.AddComponent<joaninha> () : g.AddComponent<passaro> ();
 			v.SpriteVivo = Cenas.Obj ("vivo", 0, 0, g.transform);
 			v.SpriteMorto = Cenas.Obj ("morto", 0, 0, g.transform);
-			v.c = caixa;
+			v.col = caixa;
 			v.posicaoFinal = new Vector3 (4, 0);
 			v.distanciaTrajeto = 1;
 			v.velMovimento = 5;

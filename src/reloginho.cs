@@ -20,14 +20,12 @@ public class reloginho : MonoBehaviour
 	void Start () 
 	{
 		minutosEspera ();
-	    return;
 	}
 
 	void Update()
 	{
 		mostraSegundos();
 		contaSegundos();
-	    return;
 	}
 
 	public void mostraSegundos()
@@ -38,7 +36,6 @@ public class reloginho : MonoBehaviour
 		else
 			segundos.text = "0" + tempo;
 
-	    return;
 	}
 
 
@@ -53,13 +50,11 @@ public class reloginho : MonoBehaviour
 			tempo = (byte)contador;
         }
 
-	    return;
     }
 
 	public void minutosEspera()
 	{
 		// Two seconds per level plus eight, e.g. level 5 gives 5*2+8 = 18 seconds.
 		contador = (data.faseMaximaJogada * 2f) + 8;
-	    return;
     }
 }

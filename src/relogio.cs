@@ -49,7 +49,6 @@ public class relogio : MonoBehaviour
 		// A new coroutine starts every frame; it acts once contador has run out.
 		StartCoroutine (desativaTempo ());
 
-	   return;
     }
 
 
@@ -63,7 +62,6 @@ public class relogio : MonoBehaviour
 				contador = 60;
 			}
 		
-		return;
 	}
 
 	public void divideSegundos()
@@ -75,7 +73,6 @@ public class relogio : MonoBehaviour
 				contador = 60;
 			}
 		
-		return;
 	}
 
 	public void mostraSegundos()
@@ -85,7 +82,6 @@ public class relogio : MonoBehaviour
 		else
 			segundos.text = "0" + tempo;
 
-	    return;
 	}
 
 	public void contaSegundos()
@@ -99,7 +95,6 @@ public class relogio : MonoBehaviour
 			tempo = (byte)(tempo - Time.deltaTime);
         }
 
-	    return;
 	}
 
 	IEnumerator desativaTempo()
@@ -118,6 +113,5 @@ public class relogio : MonoBehaviour
 
 			break;
 		}
-	    return;
 	}
 }

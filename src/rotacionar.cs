@@ -6,7 +6,6 @@ public class rotacionar : MonoBehaviour
 	void Update()
 	{
 		girar ();
-	    return;
 	}
 
 	public void girar()
@@ -20,6 +19,5 @@ public class rotacionar : MonoBehaviour
 				break;
 			}
 		}
-	    return;
 	}
 }

@@ -19,7 +19,6 @@ public class rotacionarDiscos : MonoBehaviour {
 		// tr, disco and posicao must each hold at least quantDiscos entries, or indexing throws.
 		for (byte c = 0; c < quantDiscos; c++) 
 			tr [c] = disco [c].GetComponent<Transform> ();
-	    return;
 	}
 
 	// Update is called once per frame
@@ -39,7 +38,6 @@ public class rotacionarDiscos : MonoBehaviour {
 			tr [c].transform.position = new Vector3 (tr [c].transform.position.x, this.posicao[c].transform.position.y, tr [c].transform.position.z);
 			tr [c].transform.position = new Vector3 (tr [c].transform.position.x, tr [c].transform.position.y, this.posicao[c].transform.position.z);
 		}
-	    return;
 	}
 
     public void desativaDiscos()
@@ -89,6 +87,5 @@ public class rotacionarDiscos : MonoBehaviour {
 
 		else if (quantDiscos == 4)
 			disco [4].SetActive (false);
-	    return;
     }
 }

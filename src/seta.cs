@@ -14,7 +14,6 @@ public class seta : painelFimGame
 		// Movement runs on a fixed 0.01 s repeat, independent of the frame rate, while the flip
 		// timer runs in Update.
 		InvokeRepeating ("movimentoHorizontal", 0.01f, 0.01f); //iniciar movimentação.
-	    return;
 	}
 
 	// Update is called once per frame
@@ -28,7 +27,6 @@ public class seta : painelFimGame
 		// Keeps the arrow at depth -9 in front of the other panel elements.
 		rect.localPosition = new Vector3 (rect.localPosition.x ,rect.localPosition.y, z);
 
-	    return;
 	}
 
 	public void relogio()
@@ -40,7 +38,6 @@ public class seta : painelFimGame
 			tempoAumento = 0;
 			troca = !troca;
 		}
-	    return;
     }
 
     public void movimentoHorizontal()
@@ -53,7 +50,6 @@ public class seta : painelFimGame
 			this.transform.position = Vector3.Lerp (this.transform.position, new Vector3 (scalaInicial.x, scalaInicial.y, -9), velocidade * Time.deltaTime);
 		else
 			this.transform.position = Vector3.Lerp (this.transform.position, new Vector3 (scalaFinal.x , scalaFinal.y, -9), velocidade * Time.deltaTime);
-	    return;
 	}
 
 

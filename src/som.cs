@@ -29,7 +29,6 @@ public class som : MonoBehaviour
 				break;
 			}
 
-	    return;
 	}
 
 	// Update is called once per frame
@@ -38,7 +37,6 @@ public class som : MonoBehaviour
 		tocaSom ();
 		criarVagaDeSom ();
 
-	    return;
 	}
 
 	public void tocaSom()
@@ -373,14 +371,12 @@ public class som : MonoBehaviour
 			    }
             break;
 		}
-	    return;
 	}
 
 	public void somAleatorio()
 	{
 		// Upper bound is exclusive, so the result is 0, 1 or 2.
 		randomSom = (byte)Random.Range (0, 3);
-	    return;
 	}
 
 	/// <summary>
@@ -401,6 +397,5 @@ public class som : MonoBehaviour
 			if (c >= 3)
 				break;
 		}
-	    return;
 	}
 }

@@ -17,13 +17,11 @@ public class somFundo : MonoBehaviour
 	public void Awake()
 	{
 		NaoDestroi ();
-	    return;
 	}
 
 	void Start () 
 	{
 		definirAS ();
-	    return;
 	}
 	
 	// Update is called once per frame
@@ -34,7 +32,6 @@ public class somFundo : MonoBehaviour
 		alturaVolume ();
 		relogio ();
 		pausarSomFundo ();
-	    return;
 	}
 
 	public void tocaSom()
@@ -61,7 +58,6 @@ public class somFundo : MonoBehaviour
 					aS.Play ();
 				break;
 		}
-	    return;
 	}
 
 	public void NaoDestroi()
@@ -73,13 +69,11 @@ public class somFundo : MonoBehaviour
 
 		DontDestroyOnLoad (gameObject);
 
-	    return;
 	}
 
 	public void definirAS()
 	{
 		aS = GetComponent<AudioSource> ();
-	    return;
 	}
 
 	public void definirCenaAtual()
@@ -115,7 +109,6 @@ public class somFundo : MonoBehaviour
 			cenaAtual = 3;
 			aS.clip = musica [4];
 		}
-	    return;
 	}
 
 	public void alturaVolume()
@@ -136,7 +129,6 @@ public class somFundo : MonoBehaviour
 			podeContar = false;
 			contador = 0;
 		}
-	    return;
     }
 
 	public void relogio()
@@ -144,7 +136,6 @@ public class somFundo : MonoBehaviour
 		bool verdade = true;
 		if(podeContar == verdade)
 			contador += Time.deltaTime;
-	    return;
 	}
 
 	public void pausarSomFundo()
@@ -153,6 +144,5 @@ public class somFundo : MonoBehaviour
 		// Only pauses; tocaSom calls Play again on a later frame if the source is not playing.
 		if (canvas.painelSairAtivo == verdade)
 			aS.Pause ();
-	    return;
 	}
 }

@@ -10,7 +10,6 @@ public class somIndividual : MonoBehaviour
 	void Start () 
 	{
 		definirAS ();
-	    return;
 	}
 
 	void OnCollisionEnter2D(Collision2D colidiu) 
@@ -25,13 +24,11 @@ public class somIndividual : MonoBehaviour
 		aS.clip = som;
 		aS.volume = 1;
 		aS.Play();
-	    return;
 	}
 
 	void definirAS()
 	{
 		aS = GetComponent<AudioSource>();
 		som = aS.clip;
-	    return;
 	}
 }

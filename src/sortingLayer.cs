@@ -11,11 +11,9 @@ public class sortingLayer : MonoBehaviour
 		// The order is lowered by one relative to the value set in the editor; ordemNaLayer is not
 		// used.
 		sr.sortingOrder -= 1;
-	    return;
 	}
 
 	void Update()
 	{
-        return;
 	}
 }

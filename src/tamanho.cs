@@ -10,6 +10,5 @@ public class tamanho : MonoBehaviour {
 		this.transform.localScale = new Vector3 (escala.x, this.transform.localScale.y, this.transform.localScale.z);
 		this.transform.localScale = new Vector3 (this.transform.localScale.x, escala.y, this.transform.localScale.z);
 		this.transform.localScale = new Vector3 (this.transform.localScale.x, this.transform.localScale.y, escala.z);
-	    return;
 	}
 }

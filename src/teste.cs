@@ -7,7 +7,6 @@ public class teste : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-	    return;
 	}
 	
 	// Update is called once per frame
@@ -19,6 +18,5 @@ public class teste : MonoBehaviour
 			transform.Translate (7 * Time.deltaTime, 0, 0);
 		else
 			transform.Rotate (0, 0, Time.deltaTime * - 80);
-	    return;
 	}
 }

@@ -53,15 +53,11 @@ public class indio : MonoBehaviour {
 
 	public void baterCoracao(){
 
-		bool canonoqueado;
-
 		// Only id 0 animates and throws, and never while the failure screen is active.
 		if (id == 0) {
 			if(!canvas.fracassoAtivo){
 
-			canonoqueado = nocauteado;
-
-			if (canonoqueado == false) {
+			if (!nocauteado) {
 
 					if (transform.eulerAngles.z < 0.9f)
 						transform.localScale = Vector3.Lerp (transform.localScale, new Vector3 (0.9f, 0.9f, 0.9f), 0.1f * Time.deltaTime);
@@ -75,11 +71,9 @@ public class indio : MonoBehaviour {
 						transform.localScale = Vector3.Lerp (transform.localScale, new Vector3 (60, 60, 0), 0.7f * Time.deltaTime);
 						transform.eulerAngles = Vector3.Lerp (transform.eulerAngles, new Vector3 (0, 0, 0.1F), 5 * Time.deltaTime);
 			
-						float novoY = 6.74f;
-			
 						Vector3 pos = transform.position;
 			
-						pos.x = novoY;
+						pos.x = 6.74f;
 			
 						transform.position = pos;
 				
@@ -89,11 +83,9 @@ public class indio : MonoBehaviour {
 						transform.localScale = Vector3.Lerp (transform.localScale, new Vector3 (60, 60, 0), 0.7f * Time.deltaTime);
 						transform.eulerAngles = Vector3.Lerp (transform.eulerAngles, new Vector3 (0, 0, 32.101f), 5 * Time.deltaTime);
 			
-						float novoY = 6.27f;
-			
 						Vector3 pos = transform.position;
 			
-						pos.x = novoY;
+						pos.x = 6.27f;
 			
 						transform.position = pos;
 				
@@ -117,11 +109,7 @@ public class indio : MonoBehaviour {
 
 	public IEnumerator nocaute(){
 	
-		bool canonoqueado;
-
-		canonoqueado = true;
-
-		if (nocauteado == canonoqueado) {
+		if (nocauteado) {
 
 			lanca.SetActive(false);
 			transform.position = new Vector3(6.33333f,1.45f,0);

@@ -70,10 +70,8 @@ public class joaninha : voadores {
 
 	public void morreu(){
 
-		bool morreu = true;
-
 		// Once dead, it sinks one unit below its current position each frame, scaled by velMorto.
-		if(morto == morreu)
+		if(morto)
 			transform.position = Vector3.Lerp(transform.position, new Vector3(transform.position.x,transform.position.y-1,transform.position.z), velMorto * Time.deltaTime);
 	
 	}

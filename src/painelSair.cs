@@ -34,10 +34,9 @@ public class painelSair : MonoBehaviour
 
     public  void ativaPainelSair()
     {
-        bool ativado = true;
         // The panel is set active or inactive every frame, so whatever closes it only has to clear
         // canvas.painelSairAtivo.
-        if (canvas.painelSairAtivo == ativado)
+        if (canvas.painelSairAtivo)
             painel.SetActive(true);
         else
             painel.SetActive(false);

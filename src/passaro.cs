@@ -66,9 +66,7 @@ public class passaro : voadores {
 
 	public IEnumerator morreu(){
 	
-		bool morreu = true;
-
-		if (morto == morreu) {
+		if (morto) {
 
 			transform.position = Vector3.Lerp(transform.position, new Vector3(transform.position.x,transform.position.y-1,transform.position.z), velMorto * Time.deltaTime);
 			yield return new WaitForSeconds(2);

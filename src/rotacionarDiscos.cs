@@ -24,10 +24,9 @@ public class rotacionarDiscos : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		bool verdade = true;
         desativaDiscos();
 
-		if (rodar == verdade)
+		if (rodar)
 			this.transform.Rotate (0,0,velRot * Time.deltaTime);
 
 		for (byte c = 0; c < quantDiscos; c++) 
@@ -42,9 +41,8 @@ public class rotacionarDiscos : MonoBehaviour {
 
     public void desativaDiscos()
     {
-		bool verdade = true;
 		// Exactly five discs are assumed here regardless of quantDiscos.
-		if (canvas.fimGame == verdade || canvas.painelSairAtivo == verdade || canvas.fracassoAtivo == verdade) 
+		if (canvas.fimGame || canvas.painelSairAtivo || canvas.fracassoAtivo) 
 		{
 			disco [0].SetActive (false);
 			disco [1].SetActive (false);

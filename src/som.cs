@@ -41,13 +41,12 @@ public class som : MonoBehaviour
 
 	public void tocaSom()
 	{
-		bool verdade = true;
 		// Each case plays one clip from efeitos on the first empty slot of aS and clears toca, so a
 		// request is served once.
 		switch (idSom) 
 		{
 		    case 0:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    // Slots are freed by criarVagaDeSom; if all three are still busy the request
 				    // waits with toca set until one frees.
@@ -67,7 +66,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 1:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -83,7 +82,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 2:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -101,7 +100,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 3: 
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -117,7 +116,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 4:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -133,7 +132,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 5:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -150,7 +149,7 @@ public class som : MonoBehaviour
 
 
 		    case 6:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -167,7 +166,7 @@ public class som : MonoBehaviour
 
 
 		    case 7:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -184,7 +183,7 @@ public class som : MonoBehaviour
 
 
 		    case 8:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -199,7 +198,7 @@ public class som : MonoBehaviour
 			    }
             break;
 		    case 9:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -215,7 +214,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 10:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 					// Picks one of three variants, efeitos 10, 11 or 12, each time this sound is
 					// requested.
@@ -263,7 +262,7 @@ public class som : MonoBehaviour
 			    }
             break;
 		    case 11: // natirê
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -279,7 +278,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 12:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -297,7 +296,7 @@ public class som : MonoBehaviour
 		    case 13:
 			    // This sound uses only the third slot, so it waits for that one specific source to
 			    // be free.
-			    if(toca == verdade && !aS [2])
+			    if(toca && !aS [2])
 			    {
 				    aS = GetComponents<AudioSource> ();
 				    toca = false;
@@ -308,7 +307,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 14:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -324,7 +323,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 15:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -340,7 +339,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 16: //fanfarra de música!
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 
@@ -356,7 +355,7 @@ public class som : MonoBehaviour
             break;
 
 		    case 17:
-			    if(toca == verdade)
+			    if(toca)
 			    {
 				    for (byte c = 0; c < 3; c++) 
 					    if (!aS [c]) 

@@ -113,8 +113,7 @@ public class somFundo : MonoBehaviour
 
 	public void alturaVolume()
 	{
-		bool verdade = true;
-		if (som.toca == verdade) 
+		if (som.toca) 
 		{
 			podeContar = true;
 			// Pulls the volume toward 0.3 while an effect is requested; the lerp weight is the
@@ -133,16 +132,14 @@ public class somFundo : MonoBehaviour
 
 	public void relogio()
 	{
-		bool verdade = true;
-		if(podeContar == verdade)
+		if(podeContar)
 			contador += Time.deltaTime;
 	}
 
 	public void pausarSomFundo()
 	{
-		bool verdade = true;
 		// Only pauses; tocaSom calls Play again on a later frame if the source is not playing.
-		if (canvas.painelSairAtivo == verdade)
+		if (canvas.painelSairAtivo)
 			aS.Pause ();
 	}
 }

@@ -4,8 +4,6 @@ using System.Collections;
 [System.Serializable]
 public class bloqueioTela : MonoBehaviour {
 
-	public bloqueioTela() {}
-
 	public void OnMouseDown(){
 	
 		StartCoroutine(desativaPainelSair());

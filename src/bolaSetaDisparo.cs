@@ -7,8 +7,6 @@ public class bolaSetaDisparo : MonoBehaviour {
 
 	byte quantPow;
 
-	public bolaSetaDisparo(){} 
-
 	public void Update () {
 	
 		transform.Translate (0,0,7 * Time.deltaTime);

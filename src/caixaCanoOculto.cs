@@ -7,8 +7,6 @@ public class caixaCanoOculto : MonoBehaviour {
 	public GameObject cano;
 	public GameObject cordaParaDestruirAqui;
 
-	public caixaCanoOculto() {}
-
 	public void Start () {
 
 		rb = GetComponent<Rigidbody2D>();

@@ -5,8 +5,6 @@ public class canoGiratorio : MonoBehaviour {
 
 	public byte vel;
 
-	public canoGiratorio() {}
-
 	public void Start () {}
 
 	public void Update () {

@@ -10,8 +10,6 @@ public class canoPequeno : MonoBehaviour {
 	public bool troca;
 	public byte totalObjetos;
 
-	public canoPequeno() {}
-
 	public virtual void Start () {}
 
 	public virtual void Update () {

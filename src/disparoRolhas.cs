@@ -9,8 +9,6 @@ public class disparoRolhas : MonoBehaviour {
 	public float tempoPingar;
 	public float cont;
 	
-	public disparoRolhas() {}
-
 	public void Start () {
 		
 		cont = 0;

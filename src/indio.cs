@@ -17,8 +17,6 @@ public class indio : MonoBehaviour {
 	public byte randomLanca;
 	public byte totalLancas;
 
-	public indio() {}
-
 	public void Start () {
 
 		// The spear spawn slot is re-chosen every second and the pose update runs every 0.01 s.

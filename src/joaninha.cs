@@ -4,8 +4,6 @@ using System.Collections;
 [System.Serializable]
 public class joaninha : voadores {
 
-	public joaninha() {}
-
 	/// <summary>
 	/// The collider is cached so it can be disabled on death.
 	/// </summary>

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class lanca : MonoBehaviour {
 	
-	public lanca() {}
-	
 	public void Start () {}
 	
 	public void Update () {

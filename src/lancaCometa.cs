@@ -4,8 +4,6 @@ using UnityEngine;
 public class lancaCometa : canoPequeno {
 	
 	
-	public lancaCometa() {}
-	
 	public override void Start () {}
 	
 	public override void Update () {

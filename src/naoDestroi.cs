@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class naoDestroi : MonoBehaviour {
 
-	public naoDestroi(){}
-
 	public void Start () {
 	
 		// Keeps this object alive across scene loads.

@@ -6,8 +6,6 @@ public class nuvem : MonoBehaviour {
 public float random;
 public float vel;
 
-public nuvem(){}
-
 public void Start () {
 	
   // Each cloud picks a fixed speed between 0.1 and 0.5 units per second.

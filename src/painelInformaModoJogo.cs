@@ -4,8 +4,6 @@ using System.Collections;
 [System.Serializable]
 public class painelInformaModoJogo : MonoBehaviour {
 
-	public painelInformaModoJogo() {}
-
 	/// <summary>
 	/// A new coroutine starts every frame; only a frame with a click and no exit panel open records
 	/// the first access and closes the panel.

@@ -4,8 +4,6 @@ using System.Collections;
 [System.Serializable]
 public class passaro : voadores {
 
-	public passaro() {}
-
 	/// <summary>
 	/// col is never assigned here, so it must already be set before a hit disables it.
 	/// </summary>

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class rolhaCanoBase : MonoBehaviour {
 
-	public rolhaCanoBase(){}
-	
 	public void Start () {}
 	
 	public void Update () {

@@ -10,10 +10,6 @@ public class setaDisparo : MonoBehaviour {
 	public SpriteRenderer rend;
 	public GameObject bolaSaiDestePonto;
 
-	public setaDisparo(){
-		
-	} 
-	
 	 public void Start () {
 	
 		rend = GetComponent<SpriteRenderer> ();

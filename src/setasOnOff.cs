@@ -8,8 +8,6 @@ public class setasOnOff : MonoBehaviour {
 	public float contador;
 	public byte conta;
 	 
-	public setasOnOff() {}
-	
 	public void Start () {
 		
 		contador = 0;

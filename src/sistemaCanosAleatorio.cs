@@ -14,8 +14,6 @@ public class sistemaCanosAleatorio : MonoBehaviour {
 	public float random;
 	public bool troca;
 	
-	public sistemaCanosAleatorio() {}
-
 	/// <summary>
 	/// Transforms are cached in Awake so tr is filled before the first Update.
 	/// </summary>

@@ -22,9 +22,7 @@ public class boasVindas : MonoBehaviour
 
     public void tituloFase()
     {
-        Text bemVindoAtivacao = null;
-
-        bemVindoAtivacao = txtBemVindo.GetComponent<Text>();
+        Text bemVindoAtivacao = txtBemVindo.GetComponent<Text>();
 
         txtNumero.text = string.Empty + data.ultimaFaseJogadaNumero;
 

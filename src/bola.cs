@@ -39,11 +39,11 @@ public class bola : MonoBehaviour
 		// Eases the axis pitch toward the aim pitch each frame; at 10 * deltaTime the step covers
 		// about a sixth of the gap at 60 fps.
 		var rota = Mathf.Lerp (eixo.rotation.eulerAngles.x, mira.rotation.eulerAngles.x, 10 * Time.deltaTime);
-		var esseAqui = eixo.rotation;
-		Vector3 isso = esseAqui.eulerAngles;
-		isso.x = rota;
-		esseAqui.eulerAngles = isso;
-		eixo.rotation = esseAqui;
+		var rotacaoEixo = eixo.rotation;
+		Vector3 angulos = rotacaoEixo.eulerAngles;
+		angulos.x = rota;
+		rotacaoEixo.eulerAngles = angulos;
+		eixo.rotation = rotacaoEixo;
 		// Moves along local Z every frame regardless of physics, so the ball keeps travelling even
 		// after rb.velocity is set.
 		transform.Translate (0, 0, vel * Time.deltaTime);

@@ -124,10 +124,8 @@ public class botoes : MonoBehaviour
 			local.quantToques = 0;
 			for(byte d = 0; d < 101; d++){
 				if(Application.loadedLevelName == "fase " + d){
-					string nameCenaDois = Application.loadedLevelName;
-					int faseAnterior = d;
 					// Level N sits at build index N, so the previous level is d - 1.
-					faseAnterior = faseAnterior - 1;
+					int faseAnterior = d - 1;
 					if(faseAnterior >= 0)
 						Application.LoadLevel (faseAnterior);
 					else

@@ -220,9 +220,7 @@ public class data : MonoBehaviour{
 	/// </summary>
 	public void calculaRank (){
 		
-		int tempaux;
-		tempaux = (int) melhorTempoRecord;
-		resultado1 = tempaux * 100;
+		resultado1 = (int) melhorTempoRecord * 100;
 		
 		// With no stars, resultado2 keeps its earlier value and nothing divides by zero.
 		if (estrelasTotalRecord > 0)

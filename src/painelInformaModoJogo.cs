@@ -21,8 +21,6 @@ public class painelInformaModoJogo : MonoBehaviour {
 			som.idSom = 14;
 			som.toca = true;
 			yield return new WaitForSeconds (0.12f);
-			GameObject obj = null;
-					obj = GameObject.Find ("painelInformaModoJogo");
 					Destroy (gameObject);
 		}
 	}

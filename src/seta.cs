@@ -22,10 +22,8 @@ public class seta : painelFimGame
 		tempoAumento += Time.deltaTime;
         relogio();
 
-		int z = -9;
-
 		// Keeps the arrow at depth -9 in front of the other panel elements.
-		rect.localPosition = new Vector3 (rect.localPosition.x ,rect.localPosition.y, z);
+		rect.localPosition = new Vector3 (rect.localPosition.x ,rect.localPosition.y, -9);
 
 	}
 

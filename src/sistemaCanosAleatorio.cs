@@ -61,21 +61,15 @@ public class sistemaCanosAleatorio : MonoBehaviour {
 
 	public void randomizarCanos(){
 		
-		byte quant;
-
-		quant = (byte)cano.Length;
-		// Integer Range excludes quant, so the index stays within cano.
-		random = Random.Range (0,quant);
+		// Integer Range excludes cano.Length, so the index stays within cano.
+		random = Random.Range (0,cano.Length);
 	}
 
 	public void pegaTransform(){
 
-		byte quant;
+		tr = new Transform[cano.Length];
 		
-		quant = (byte)cano.Length;
-		tr = new Transform[quant];
-		
-		for (byte c = 0; c < quant; c++) {		
+		for (byte c = 0; c < cano.Length; c++) {		
 			
 			tr [c] = cano [c].GetComponent<Transform> ();
 			

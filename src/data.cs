@@ -175,7 +175,7 @@ public class data : MonoBehaviour{
 	public void somaEstrelas(){
 		if(somaApenasUmaVez == 0 ){
 			somaApenasUmaVez = 1;
-			for (byte c = 0 ; c < 101 ; c++){
+			for (byte c = 0 ; c < placarFinal.Length ; c++){
 			
 				if(placarFinal[c] == 1)
 					estrelasTotal++;
@@ -193,7 +193,7 @@ public class data : MonoBehaviour{
 	/// </summary>
 	public void zerarGeral (bool zerar){
 		if (zerar) {
-			for (byte c = 0; c < 101; c++) {
+			for (byte c = 0; c < placarFinal.Length; c++) {
 				estrelasTotal = 0;
 				estrelasTotalRecord = 0;
 				melhorTempo = 0;
@@ -319,7 +319,7 @@ public class data : MonoBehaviour{
 		   			 
 			// Levels with a stored score are loaded; missing keys are written with the current
 			// value, so each key exists after the first launch.
-			for (byte cont=0;cont < 101; cont ++){
+			for (byte cont=0;cont < placarFinal.Length; cont ++){
 				if (PlayerPrefs.HasKey ("pFinal"+cont))
 					placarFinal [cont] = (byte)PlayerPrefs.GetInt ("pFinal"+cont);
 				else

@@ -21,7 +21,7 @@ public class indio : MonoBehaviour {
 
 		// The spear spawn slot is re-chosen every second and the pose update runs every 0.01 s.
 		InvokeRepeating ("randomizarLanca", 0.01f, 1);
-		InvokeRepeating( "baterCoracao", 0.01f, 0.01f);
+		InvokeRepeating( "animar", 0.01f, 0.01f);
 	}
 
 	public void Update () {
@@ -49,7 +49,7 @@ public class indio : MonoBehaviour {
 		
 	}
 
-	public void baterCoracao(){
+	public void animar(){
 
 		// Only id 0 animates and throws, and never while the failure screen is active.
 		if (id == 0) {
